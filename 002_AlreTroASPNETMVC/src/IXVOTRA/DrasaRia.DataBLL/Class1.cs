@@ -1,0 +1,10 @@
+namespace DrasaRia.DataBLL
+{
+    public class Class1
+    {
+         public Class1()
+        {
+
+        }
+    }
+}

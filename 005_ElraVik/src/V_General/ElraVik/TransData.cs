@@ -1,0 +1,13 @@
+using System.Data;
+
+namespace ElraVik
+{
+    public class TransData
+    {
+        public DataTable updateData
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DrasaRia.DataDAL
+{
+    public class Class1
+    {
+    }
+}

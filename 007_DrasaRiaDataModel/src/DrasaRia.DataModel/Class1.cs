@@ -1,0 +1,6 @@
+namespace Drasaria.DataModel
+{
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace DrasaRia.DataModel
+{
+    public class MgrCompList
+    {
+    }
+
+    public class SystemSettings
+    {
+        public string paramKey { get; set; }
+        public string paramValue { get; set; }
+    }
+}
