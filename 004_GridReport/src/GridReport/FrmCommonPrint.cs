@@ -53,6 +53,22 @@ namespace GridReport
             }
         }
 
+        public void Print()
+        {
+            try
+            {
+                Report = new GridppReport();
+                Report.LoadFromFile(Utility.GetReportTemplatePath() + FileNames + ".grf");
+                Report.Initialize += SalesReportInitialize;
+                Report.FetchRecord += SalesReportFetchRecord;
+                Report.Print(false);
+            }
+            catch (Exception excp)
+            {
+                Log.SaveLogByError(string.Format("打印错误 瑞浪销售单报表打印Print：{0}.", excp.Message));
+            }
+        }
+
         public void SalesReportFetchRecord()
         {
             Utility.SalesReportFetchRecord(this.Report, this.saleh);
@@ -86,6 +102,21 @@ namespace GridReport
             catch (Exception excp)
             {
                 Log.SaveLogByError(string.Format("打印错误 交班报表打印FrmCommonPrint：{0}.", excp.Message));
+            }
+        }
+
+        public void HandOverPrint()
+        {
+            try
+            {
+                Report = new GridppReport();
+                Report.LoadFromFile(Utility.GetReportTemplatePath() + FileNames + ".grf");
+                Report.Initialize += HandOverReportInitialize;
+                Report.Print(false);
+            }
+            catch (Exception excp)
+            {
+                Log.SaveLogByError(string.Format("打印错误 交班报表打印HandOverPrint：{0}.", excp.Message));
             }
         }
 

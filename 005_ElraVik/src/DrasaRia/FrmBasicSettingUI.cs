@@ -188,7 +188,7 @@ namespace ElraVik
             }
             cmbDefaultPayCode.SelectedValue = paycode;
 
-            List<PaymentMaster> ydLst = CommonClone.ObjClone<List<PaymentMaster>>.DeepClone(Plst);
+            List<PaymentMaster> ydLst = DrasaRia.Common.CommonClone.ObjClone<List<PaymentMaster>>.DeepClone(Plst);
             if (ydLst != null)
             {
                 ydLst.RemoveAll(p => p.IsOnlinePay == false);

@@ -9,7 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.ComEnumType;
+using static DrasaRia.Common.ComEnumType;
 using DrasaRia.DataBLL.Items;
 using DrasaRia.DataBLL.Sys;
 using DrasaRia.DataModel.Items;
@@ -217,7 +217,7 @@ namespace ElraVik
             comLinkElecPrcRound.SelectedIndex = 2;
             #region 条码秤选择列表
 
-            var lstCate = ItemSkuBLL.GetInstance().GetTakeWeightCates();
+            var lstCate = ItemSkuBLL.GetInstance().GetTakeWeightCates(string.Empty, null);
             var cate = new CategoryMaster();
             cate.id = "QBFL";
             cate.cateName = "全部分类";

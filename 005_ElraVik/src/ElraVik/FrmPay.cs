@@ -17,7 +17,7 @@ using DrasaRia.TData;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using DrasaRia.DataBLL.BTLog;
-using DrasaRia.Common.ComEnumType;
+using static DrasaRia.Common.ComEnumType;
 
 namespace ElraVik
 {
@@ -837,7 +837,7 @@ namespace ElraVik
         /// <returns></returns>
         private List<SalesDetailMaster> ShareALLDisAmt()
         {
-            List<SalesDetailMaster> ShareDetail = CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(lstSalesDetail);
+            List<SalesDetailMaster> ShareDetail = DrasaRia.Common.CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(lstSalesDetail);
             if (ShareDetail == null || ShareDetail.Count <= 0)
             {
                 return null;

@@ -8,8 +8,6 @@ namespace ElraVik
 {
     public partial class MainSales : Form
     {
-        private int nRightTTLPage;//右侧主控间内容板块总计分类数
-        private TableLayoutPanel tabPanelRightContent;//右侧主控间内容板块
         #region 键盘输入作为条码查询条件
         public bool isKey = false;
         public int count = 0;
@@ -154,10 +152,5 @@ namespace ElraVik
         private System.Windows.Forms.DataGridViewTextBoxColumn itemCode;
         private System.Windows.Forms.Button btnSearchKey1;
         private DrasaRia.TControl.WatermarkTextBox txtKeyword1;
-        private int nRightPageIndex;
-
-        public string openType;
-        private Color unSelectedColor;
-        private Color unSelectedColor1;
     }
 }

@@ -237,7 +237,7 @@ namespace DrasaRia.DataBLL.Pays
             objCommon.objSalesH.payInfo = stPayInfo;
             //销售主表
             lstCommand.Add(salesDAL.Add(objCommon.objSalesH));
-            Common.Utils.GetDefaultSalesConnect(ref strConn);
+            Common.Utils.GetDefaultSalesConnect(out strConn);
             rs.IsSuccess = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
             if (rs.IsSuccess)
             {
@@ -531,7 +531,7 @@ namespace DrasaRia.DataBLL.Pays
             objCommon.objSalesH.payInfo = stPayInfo;
             //销售主表
             lstCommand.Add(salesDAL.Add(objCommon.objSalesH));
-            Common.Utils.GetDefaultSalesConnect(ref strConn);
+            Common.Utils.GetDefaultSalesConnect(out strConn);
             rs.IsSuccess = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
             if (rs.IsSuccess)
             {

@@ -25,7 +25,6 @@ namespace ElraVik
 {
     public partial class MainSales : Form
     {
-        public static readonly string G_FontName;
         #region 挂单功能实现
         /// <summary>
         /// 挂单按钮功能

@@ -232,7 +232,7 @@ namespace ElraVik.MainForm
             }
             FrmWaiting waiting = new FrmWaiting(delegate(object objYun, EventArgs args)
             {
-                lstsalesH = SalesHBLL.GetInstance().GetListSalesH(strSalesNo, beginDate, endDate, pagerControl1.PageSize, pagerControl1.PageIndex, ref this.Tatotal);
+                lstsalesH = SalesHBLL.GetInstance().GetListSalesH(strSalesNo, beginDate, endDate, pagerControl1.PageSize, pagerControl1.PageIndex, out this.Tatotal);
             }
             , 60, "正在获取订单信息，请稍后...");
             waiting.StartPosition = FormStartPosition.CenterScreen;

@@ -287,7 +287,7 @@ namespace ElraVik.MainForm
             Form frm = new FrmWaiting(delegate
             {
                 lstPayment = PaymentBLL.GetInstance().GetModelListEnable("status=1");
-                lstsalesH = SalesHBLL.GetInstance().GetListSalesH(strSalesNo, beginDate, endDate, pagerControl1.PageSize, pagerControl1.PageIndex, ref Tatotal);
+                lstsalesH = SalesHBLL.GetInstance().GetListSalesH(strSalesNo, beginDate, endDate, pagerControl1.PageSize, pagerControl1.PageIndex, out Tatotal);
             }, 60, "正在获取订单信息，请稍后...", false, true);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog(this);

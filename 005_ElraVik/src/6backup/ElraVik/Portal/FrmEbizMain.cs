@@ -17,7 +17,6 @@ using System.Timers;
 using DrasaRia.TData.Methods;
 using DrasaRia.DataModel.SysModels;
 using DrasaRia.DataBLL.SysBLL;
-using ElraVik.Keys;
 using DrasaRia.DataBLL.Setting;
 using ElraVik.Properties;
 

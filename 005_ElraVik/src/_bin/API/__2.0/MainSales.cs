@@ -39,8 +39,6 @@ namespace ElraVik
         private TableLayoutPanel tabPanelItemPage;
         private Color BlueCateBackColor;
         public decimal ShopTTLSalesAmt;
-        public bool isKey;
-        public int count;
         private int num;
 
         public string DefaultPay = SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode;
@@ -469,7 +467,7 @@ namespace ElraVik
                             //如果有扫条码发起支付
                             if (fkmCode != null && !string.IsNullOrEmpty(fkmCode))
                             {
-                                frm.PayType = ComEnumType.YdPayType.WechatPay; 
+                                frm.PayType = ComEnumType.YdPayType.WxPay; 
                                 if (boolToch)
                                     txtKeyword1.Text = string.Empty;
                                 else

@@ -61,7 +61,7 @@ namespace DrasaRia.DataDAL.Sales
 
             SQLiteParameter[] parameters = {
 					new SQLiteParameter("@IsDelete", DbType.Int32),
-					new SQLiteParameter("@id", DbType.String,50)};
+					new SQLiteParameter("@Id", DbType.String,50)};
 
             parameters[0].Value = model.isDelete;
             parameters[1].Value = model.id;

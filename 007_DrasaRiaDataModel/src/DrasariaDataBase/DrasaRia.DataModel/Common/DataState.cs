@@ -21,5 +21,9 @@ namespace DrasaRia.DataModel.Sys
         /// 删除
         /// </summary>
         Deleted = 3,
+        /// <summary>
+        /// 从数据库读取
+        /// </summary>
+        New = 4,
     }
 }

@@ -21,5 +21,17 @@ namespace DrasaRia.DataModel
         /// 自动下传
         /// </summary>
         AutoDown = 3,
+        /// <summary>
+        /// 销售数据上传
+        /// </summary>
+        Sales = 4,
+        /// <summary>
+        /// 数据上传
+        /// </summary>
+        DataUpload = 5,
+        手动上传数据 = 6,
+        定时上传数据 = 7,
+        手动下载数据 = 8,
+        定时下载数据 = 9,
     }
 }

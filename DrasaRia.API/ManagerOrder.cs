@@ -1,0 +1,3 @@
+namespace DrasaRia.API.ManagerOrder
+{
+}
