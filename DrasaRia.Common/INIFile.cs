@@ -31,7 +31,15 @@ namespace DrasaRia.Common
         OpenSalesAmtNoCeiling,
         QueryPriceFlag,
         SkuItemAccurate,
-        UseUnPrice
+        UseUnPrice,
+        LinkCashBox,
+        LinkCashBoxType,
+        LinkCashBoxInst,
+        LinkCustScreen,
+        LinkCustScreenPort,
+        LinkCustScreenBaudRate,
+        SalesPrintReport,
+        HandOverPrintReport
     }
 
     /// <summary>

@@ -45,8 +45,15 @@ namespace DrasaRia.Device
         /// </summary>
         private static SerialPort comPort;
 
-        private Thread readThread;
-        private volatile bool isReading;
+        /// <summary>
+        /// 当前取重线程的运行标记(每个线程一个,停止后旧线程不再触发事件)
+        /// </summary>
+        private sealed class ReadState
+        {
+            public volatile bool Running = true;
+        }
+
+        private ReadState readState;
 
         /// <summary>
         /// 硬件设置
@@ -77,9 +84,8 @@ namespace DrasaRia.Device
             }
             HardConfig = config;
             LstWeight.Clear();
-            isReading = true;
-            readThread = new Thread(() => ReadWeightData(config)) { IsBackground = true, Name = "ReadWeight" };
-            readThread.Start();
+            ReadState state = readState = new ReadState();
+            new Thread(() => ReadWeightData(config, state)) { IsBackground = true, Name = "ReadWeight" }.Start();
         }
 
         /// <summary>
@@ -87,13 +93,9 @@ namespace DrasaRia.Device
         /// </summary>
         public void StopReadWeightDataThread()
         {
-            isReading = false;
-            Thread thread = readThread;
-            readThread = null;
-            if (thread != null && thread != Thread.CurrentThread && thread.IsAlive)
-            {
-                thread.Join(2000);
-            }
+            ReadState state = readState;
+            readState = null;
+            if (state != null) state.Running = false;
             CloseADCom();
         }
 
@@ -118,7 +120,7 @@ namespace DrasaRia.Device
             }
         }
 
-        private void ReadWeightData(HardwareSettingMaster config)
+        private void ReadWeightData(HardwareSettingMaster config, ReadState state)
         {
             SerialPort port;
             try
@@ -127,23 +129,30 @@ namespace DrasaRia.Device
                     config.HDdataBits, config.HDStopBits) { ReadTimeout = 500, WriteTimeout = 500, NewLine = "\n" };
                 port.Open();
                 port.DiscardInBuffer();
-                lock (lockObj) comPort = port;
             }
             catch (Exception ex)
             {
-                isReading = false;
                 Log.SaveLogByError(string.Format("打开电子秤串口{0}失败:{1}", config.LinkElecScalePort, ex.Message));
                 return;
             }
+            lock (lockObj)
+            {
+                if (!state.Running)
+                {
+                    port.Close();
+                    return;
+                }
+                comPort = port;
+            }
             bool ask = config.TransType == ComEnumType.TransType.ASK;
-            while (isReading)
+            while (state.Running)
             {
                 try
                 {
                     if (ask) port.Write(AskCommand);
                     string data = port.ReadLine().Trim();
                     string weight = ParseWeight(data);
-                    if (weight != null && isReading)
+                    if (weight != null && state.Running)
                     {
                         TakeWeight?.Invoke(weight, data);
                     }
@@ -153,7 +162,7 @@ namespace DrasaRia.Device
                 }
                 catch (Exception ex)
                 {
-                    if (isReading) Log.SaveLogByError("读取电子秤重量失败:" + ex.Message);
+                    if (state.Running) Log.SaveLogByError("读取电子秤重量失败:" + ex.Message);
                     break;
                 }
             }

@@ -88,7 +88,7 @@ namespace Cloud.Tests
             Assert.Equal(3.5m, ItemSkuBLL.GetInstance().GetItemSkuList().Single(p => p.itemCode == "6901234567892").retailPrice);
             Assert.Equal(new[] { "A", "C" }, StaffBLL.GetInstance().GetModelListByLogin().Select(p => p.staffTypeNo).OrderBy(p => p));
             Assert.Equal(new[] { "000000", "SB" }, PaymentBLL.GetInstance().GetModelListEnable().Select(p => p.payCode).OrderBy(p => p));
-            Assert.Equal(7, ParamBLL.GetInstance().GetBaseParamList().Count);
+            Assert.Equal("SB", ParamBLL.GetInstance().GetBaseParamList().Single(p => p.ParamKey == "LSDefaultYdPayCode").ParamValue);
         }
 
         [Fact]

@@ -713,7 +713,7 @@ namespace ElraVik
             }
             if (!string.IsNullOrEmpty(selType))
             {
-                INIFile.GetInstance().IniWriteValue("POS", INIType.BarCodeType, selType);
+                INIFile.GetInstance().IniWriteValue("ebiz", INIType.BarCodeType, selType);
             }
         }
 

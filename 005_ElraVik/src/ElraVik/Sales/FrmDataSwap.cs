@@ -61,6 +61,9 @@ namespace ElraVik
                 this.IncrementTimer.Elapsed += new System.Timers.ElapsedEventHandler(IncrementTimerElapsed);
                 this.IncrementTimer.Enabled = true;
                 this.IncrementTimer.Start();
+                this.TimerWebSocket.Interval = 30 * 1000;
+                this.TimerWebSocket.Elapsed += TimersWebsocketElapsed;
+                this.TimerWebSocket.Start();
             }
 
             # endregion
@@ -204,7 +207,7 @@ namespace ElraVik
             {
                 string token = APICommonData.ReqestAuthorization;
                 string baseUrl = APICommonData.HttpLoginYunWSURL;
-                string strUrl = $"";
+                string strUrl = $"{baseUrl}?token={token}";
                 if (string.IsNullOrEmpty(baseUrl))
                 {
                     return;
@@ -508,7 +511,7 @@ namespace ElraVik
 
                     string token = APICommonData.ReqestAuthorization;
                     string baseUrl = APICommonData.HttpLoginYunWSURL;
-                    this.WSocket = new WebSocketSharp.WebSocket(baseUrl);
+                    this.WSocket = new WebSocketSharp.WebSocket($"{baseUrl}?token={token}");
                     this.WSocket.Log.Level = WebSocketSharp.LogLevel.Error;
                     this.WSocket.Log.Output = (data, msg) => Log.SaveLogBySocket(data.Message.TrimEnd('\r', '\n'));
                     this.WSocket.OnOpen += WsSocketOnOpen;

@@ -120,7 +120,7 @@ namespace ElraVik
                 if (lstPosInfo != null && lstPosInfo.Count > 0)
                 {
                     string strPosId = lstPosInfo[0].posId;
-                    INIFile.GetInstance().IniWriteValue("ebiz", INIType.POS, strPosId);//更新POSID;
+                    INIFile.GetInstance().IniWriteValue("ebiz", INIType.POSID, strPosId);//更新POSID;
                     SysConfig.POSId = strPosId;
                     SysConfig.POSClientId = lstPosInfo[0].id;
                 }
