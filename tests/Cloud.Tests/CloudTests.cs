@@ -12,6 +12,7 @@ using DrasaRia.DataBLL;
 using DrasaRia.DataBLL.Apis;
 using DrasaRia.DataBLL.Items;
 using DrasaRia.DataBLL.Pays;
+using DrasaRia.DataBLL.Sales;
 using DrasaRia.DataBLL.Sys;
 using DrasaRia.DataModel;
 using DrasaRia.DataModel.Items;
@@ -135,6 +136,35 @@ namespace Cloud.Tests
             Assert.Equal("S0001", (string)server.Rows("pos_salesh").Single()["salesNo"]);
             Assert.Equal(7m, (decimal)server.Rows("pos_salespay").Single()["payAmt"]);
             Assert.Equal("D1", (string)server.Rows("pos_salesdetail").Single()["id"]);
+        }
+
+        [Fact]
+        public void HandOverUploadsShiftToCloud()
+        {
+            FirstSync();
+            HandoverHMaster shift = new HandoverHMaster { id = "HO1", handoverCode = "H1", posId = "01", status = 0, compCode = "DR0001",
+                startTime = Utils.CurrentDateTime, createTime = Utils.CurrentDateTimeToString, staffCode = "1001" };
+            Assert.True(HandoverhBLL.GetInstance().Add(shift).IsSuccess);
+
+            // FrmHandOver.UploadHandOverData
+            Assert.Equal(1, SwapBLL.GetWaitingDataRowsCount("pos_handoverh"));
+            DataSwap.GetInstance().BatchUploadDataByYun("pos_handoverh");
+            Assert.Equal(0, SwapBLL.GetWaitingDataRowsCount("pos_handoverh"));
+            Assert.Equal("H1", (string)server.Rows("pos_handoverh").Single()["handoverCode"]);
+        }
+
+        [Fact]
+        public void TillRegistrationReturnsSavedTill()
+        {
+            FirstSync();
+            // FrmCreatePos.BtnOkClick
+            POSClientMaster till = new POSClientMaster { id = "DR0001S0101", storeId = "DR0001S01", compCode = "DR0001", parentCompCode = "DR0001",
+                posId = "01", posType = "M", posMac = "AA-BB-CC-DD-EE-FF", createTime = Utils.CurrentDateTimeToString };
+            var result = HttpPostBLL.EditOrAddClient(till);
+            Assert.Equal("0", result.Data.code);
+            Assert.True(POSClientBLL.GetInstance().Add(new JsonFile<POSClientMaster>().GetInstanceByStr(result.Data.data)));
+            Assert.Equal("01", POSClientBLL.GetInstance().GetModelListByMac("AA-BB-CC-DD-EE-FF").Single().posId);
+            Assert.Equal("AA-BB-CC-DD-EE-FF", (string)server.Rows("pos_posclient").Single()["posMac"]);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace ElraVik
         private void BtnSaveClick(object sender, EventArgs e)
         {
             HardwareSettingMaster hw = SysConfig.GetInstance().G_hardwareConfig;
-            string old = hw.LinkUsePcsDecimal; int zz = "a";
+            string old = hw.LinkUsePcsDecimal;
             hw.LinkUsePcsDecimal = ucUsePcsDecimal.Checked ? "1" : "0";
             try
             {

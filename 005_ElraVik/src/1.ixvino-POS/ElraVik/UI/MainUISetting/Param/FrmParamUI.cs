@@ -17,6 +17,8 @@ namespace ElraVik
             string posVersion = Utils.GetPOSVersion();
             lblTitle.Text = "参数设置-" + posVersion;
             this.IsMdiContainer = true;
+            //设置页嵌入右侧Panel2并置于最前(Mono不允许MDI子窗体加入其他容器)
+            splitContainer1.Panel2.ControlAdded += (s, e) => { e.Control.Dock = DockStyle.Fill; e.Control.BringToFront(); };
             InitForm();
         }
 
@@ -126,7 +128,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(btnBasicSetting);
             FrmBasicSettingUI objFrmBasicSettingUI = new FrmBasicSettingUI();
-            objFrmBasicSettingUI.MdiParent = this;
+            objFrmBasicSettingUI.TopLevel = false;
             objFrmBasicSettingUI.Parent = splitContainer1.Panel2;
             objFrmBasicSettingUI.FormBorderStyle = FormBorderStyle.None;
             objFrmBasicSettingUI.WindowState = FormWindowState.Maximized;
@@ -144,7 +146,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(btnItemSetup);
             FrmItemSetup objFrmItemSetup = new FrmItemSetup();
-            objFrmItemSetup.MdiParent = this;
+            objFrmItemSetup.TopLevel = false;
             objFrmItemSetup.Parent = splitContainer1.Panel2;
             objFrmItemSetup.FormBorderStyle = FormBorderStyle.None;
             objFrmItemSetup.WindowState = FormWindowState.Maximized;
@@ -156,7 +158,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(btnHW);
             FrmHWSetting objFrmHWSetting = new FrmHWSetting();
-            objFrmHWSetting.MdiParent = this;
+            objFrmHWSetting.TopLevel = false;
             objFrmHWSetting.Parent = splitContainer1.Panel2;
             objFrmHWSetting.FormBorderStyle = FormBorderStyle.None;
             objFrmHWSetting.WindowState = FormWindowState.Maximized;
@@ -172,7 +174,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(btnDZCSetting);
             FrmElecSetting objFrmElecSetting = new FrmElecSetting();
-            objFrmElecSetting.MdiParent = this;
+            objFrmElecSetting.TopLevel = false;
             objFrmElecSetting.Parent = splitContainer1.Panel2;
             objFrmElecSetting.FormBorderStyle = FormBorderStyle.None;
             objFrmElecSetting.WindowState = FormWindowState.Maximized;
@@ -184,7 +186,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(btnSYUI);
             FrmMainUISetting objFrmMainUISetting = new FrmMainUISetting();
-            objFrmMainUISetting.MdiParent = this;
+            objFrmMainUISetting.TopLevel = false;
             objFrmMainUISetting.Parent = splitContainer1.Panel2;
             objFrmMainUISetting.FormBorderStyle = FormBorderStyle.None;
             objFrmMainUISetting.WindowState = FormWindowState.Maximized;
@@ -207,7 +209,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(BtnExchangeStore);
             FrmStoreSet objFrmSetMain = new FrmStoreSet();
-            objFrmSetMain.MdiParent = this;
+            objFrmSetMain.TopLevel = false;
             objFrmSetMain.Parent = splitContainer1.Panel2;
             objFrmSetMain.FormBorderStyle = FormBorderStyle.None;
             objFrmSetMain.WindowState = FormWindowState.Maximized;
@@ -220,7 +222,7 @@ namespace ElraVik
         {
             ShowBtnBackColor(BtnBarCode);
             FrmBarCodeSet objFrmSetMain = new FrmBarCodeSet();
-            objFrmSetMain.MdiParent = this;
+            objFrmSetMain.TopLevel = false;
             objFrmSetMain.Parent = splitContainer1.Panel2;
             objFrmSetMain.FormBorderStyle = FormBorderStyle.None;
             objFrmSetMain.WindowState = FormWindowState.Maximized;
