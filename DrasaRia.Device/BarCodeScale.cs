@@ -86,7 +86,7 @@ namespace DrasaRia.Common
         {
             IPAddress address;
             ip = (ip ?? "").Trim();
-            if (!IPAddress.TryParse(ip, out address) || address.AddressFamily != AddressFamily.InterNetwork)
+            if (ip.Split('.').Length != 4 || !IPAddress.TryParse(ip, out address) || address.AddressFamily != AddressFamily.InterNetwork)
             {
                 tips = "条码秤IP地址不正确:" + ip;
                 Log.SaveLogByElec(tips);

@@ -166,7 +166,7 @@ namespace ElraVik
             try
             {
                 Directory.CreateDirectory(strDicBarCode);
-                File.WriteAllText(IniFileName, new JsonFile<List<BarCodeSetData>>().GetJsonString(lstBar), Encoding.Default);
+                File.WriteAllBytes(IniFileName, Encoding.Default.GetBytes(new JsonFile<List<BarCodeSetData>>().GetJsonString(lstBar)));
                 PluTypeList = new List<BarCodeSetData>(lstBar);
                 DialogResult = DialogResult.OK;
                 Close();

@@ -584,7 +584,7 @@ namespace ElraVik
             if (e != null)
             {
                 string strTitle = e.UpDownType == UpDown.手动下载数据 ? "正在下载数据,请稍后..." : "正在上传数据,请稍后...";
-                if (e.UpDownType == UpDown.定时上传数据)
+                if (e.UpDownType == UpDown.定时上传数据 || e.UpDownType == UpDown.Upload || e.UpDownType == UpDown.Sales || e.UpDownType == UpDown.DataUpload)
                 {
                     new Thread(() =>
                     {

@@ -35,7 +35,9 @@ namespace ElraVik
 
         private void FrmHWSettingShown(object sender, EventArgs e)
         {
+            SysINI ini = SysConfig.GetInstance().SysINIData;
             List<string> ports = new List<string>(SerialPort.GetPortNames());
+            if (!string.IsNullOrEmpty(ini.LinkCustScreenPort) && !ports.Contains(ini.LinkCustScreenPort)) ports.Add(ini.LinkCustScreenPort);
             //钱箱打开方式
             var insts = new List<DictionaryEntry>();
             insts.Add(new DictionaryEntry("1", "小票机"));
@@ -50,7 +52,6 @@ namespace ElraVik
             ports.ForEach(p => cmbCustScreenPort.Items.Add(p));
             cmbCustScreenBaudRate.Items.AddRange(new object[] { "2400", "4800", "9600" });
 
-            SysINI ini = SysConfig.GetInstance().SysINIData;
             ucCashBox.Checked = ini.IsLinkCashBox;
             cmbCashBoxInst.SelectedValue = string.IsNullOrEmpty(ini.LinkCashBoxInst) ? "1" : ini.LinkCashBoxInst;
             cmbCashBoxType.Text = ini.LinkCashBoxType ?? "";
