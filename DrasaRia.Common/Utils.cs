@@ -103,11 +103,12 @@ namespace DrasaRia.Common
         }
 
         /// <summary>
-        /// 程序目录下的文件路径
+        /// 程序目录下的文件路径(文件不存在时为空)
         /// </summary>
         public static string GetFilePath(string fileName)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            return File.Exists(path) ? path : string.Empty;
         }
 
         /// <summary>

@@ -102,25 +102,119 @@ namespace Selling.Tests
         }
 
         [Fact]
-        public void J9_CashWithChange_SaleLandsPrintsAndUploads()
+        public void J9_CashWithChange_SaleLandsPrintsUploadsAndReprints()
         {
             using (Pos pos = new Pos())
             {
                 SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "";   // no quick scan pay: the cashier keys the tendered cash
                 pos.Scan("6901234567892");
                 pos.Answer<FrmPay>(f => Pos.Pay(f, "10"));
-                Pos.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space));
-                Assert.True(pos.Cart.Count == 0, string.Join("|", pos.Messages) + DrasaRia.TData.LogHelper.GetInstance().GetSQLHelper().ExecuteDataSet("select content from POS_Log").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0]).Aggregate("", (a, b) => a + "\n" + b));
+                string[] printed = Printed(() => Pos.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space)));
+                Assert.Empty(pos.Cart);
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.StartsWith("S", no);
-                Assert.Equal("3.5", Sales("select salesAmt from pos_salesh where salesNo='" + no + "'"));
-                Assert.Equal("6.5", Sales("select changeAmt from pos_salesh where salesNo='" + no + "'"));
-                Assert.Equal("3.5", Sales("select sum(payAmt) from pos_salespay where salesNo='" + no + "' and payCode='000000'"));
+                Assert.Equal("3.5|6.5", Sales("select salesAmt||'|'||changeAmt from pos_salesh where salesNo='" + no + "'"));
+                Assert.Equal("000000:3.5", Sales("select group_concat(payCode||':'||payAmt) from pos_salespay where salesNo='" + no + "'"));
                 Assert.Equal(1, TestDb.SalesCount("pos_salesdetail", "salesNo='" + no + "'"));
                 Assert.Equal(1, TestDb.SalesCount("pos_stockledger"));
+                Assert.Contains("单据号=" + no, printed);
+                Assert.Contains("单据类型=销售单", printed);
+                // 上传: the sale reaches the cloud stand-in
                 for (int i = 0; i < 100 && !pos.Cloud.Rows("pos_salesh").Any(r => (string)r["salesNo"] == no); i++) Thread.Sleep(50);
                 Assert.Contains(pos.Cloud.Rows("pos_salesh"), r => (string)r["salesNo"] == no);
+                // J13 重印上单
+                Assert.Contains("单据类型=销售单-重印单", Printed(() => Pos.Click(pos.Sales, "btnOpenReprintSales")));
             }
+        }
+
+        [Fact]
+        public void J9_PayCodeScannedIntoSearchBox_PaysOnlineThroughTheGateway()
+        {
+            using (Pos pos = new Pos())
+            {
+                pos.Scan("6901234567892");
+                pos.Scan(Pos.WxCode);
+                Pos.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space));
+                Assert.Empty(pos.Cart);
+                string no = SysConfig.GetInstance().salesNo;
+                Assert.Matches(@"^SB:3\.5:WXPAY:\d+$", Sales("select payCode||':'||payAmt||':'||define1||':'||payTransId from pos_salespay where salesNo='" + no + "'"));
+                Assert.Equal(0, Convert.ToInt32(Sales("select count(*) from POS_BusinessOrder").Length == 0 ? "0" : DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select count(*) from POS_BusinessOrder")));
+            }
+        }
+
+        [Fact]
+        public void J9_SecondMethodForTheRest_AndMistakesRefused()
+        {
+            using (Pos pos = new Pos())
+            {
+                Pos.Click(pos.Sales, "btnPay");                       // empty cart: no payment
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmPay);
+                SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "";
+                pos.Scan("6901234567892");
+                pos.Scan("6901234567892");
+                pos.Answer<FrmPay>(f =>
+                {
+                    Pos.Pay(f, "1.005");                                   // three decimals
+                    var sb = ((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>().Single(b => (string)b.Tag == "SB");
+                    Pos.Pay(f, "2");                                       // cash 2, 5 left
+                    pos.Answer<FrmOnlinePay>(o => { ((TextBox)Pos.Field(o, "txtPayCode")).Text = Pos.WxCode; Pos.Call(o, "OnlinePay"); });
+                    sb.PerformClick();
+                    Pos.Pay(f, "6");                                       // non-cash above what is due
+                    Pos.Pay(f, "5");
+                });
+                Pos.Click(pos.Sales, "btnPay");
+                Assert.Empty(pos.Cart);
+                Assert.Equal(new[] { "请输入正确的金额.", "仅允许现金支付找零,其它支付金额不能大于应收金额." }, pos.Messages);
+            }
+        }
+
+        [Fact]
+        public void J10_ReturnWithoutTicket_RefundsAndLandsAnRSale()
+        {
+            using (Pos pos = new Pos())
+            {
+                Pos.Call(pos.Sales, "palTuihuo_Click", null, null);
+                pos.Scan("6901234567892");
+                Assert.Equal(-1m, pos.Cart.Single().salesQty);
+                Assert.Equal("退款", ((Button)Pos.Field(pos.Sales, "btnPay")).Text);
+                pos.Answer<FrmPay>(f =>
+                {
+                    Assert.DoesNotContain(((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>(), b => (string)b.Tag == "SB");
+                    Pos.Pay(f, "3.5");
+                });
+                Pos.Click(pos.Sales, "btnPay");
+                string no = SysConfig.GetInstance().salesNo;
+                Assert.StartsWith("R", no);
+                Assert.Equal("-3.5|-3.5", Sales("select h.salesAmt||'|'||p.payAmt from pos_salesh h join pos_salespay p on p.salesId=h.id where h.salesNo='" + no + "'"));
+                Assert.True(SysConfig.GetInstance().SalesMode);      // back to 开单
+            }
+        }
+
+        [Fact]
+        public void J15_J16_ParkAndRecallASale()
+        {
+            using (Pos pos = new Pos())
+            {
+                pos.Scan("6901234567892");
+                pos.Scan("KKKL");
+                Pos.Click(pos.Sales, "btbCunDan");
+                Assert.Empty(pos.Cart);
+                Assert.Equal("0", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select group_concat(isDelete) from pos_suspend").ToString());
+                pos.Answer<FrmSuspendList>(f => Pos.Call(f, "btnOK_BtnClick", null, null));
+                Pos.Click(pos.Sales, "btnQuDan");
+                Assert.Equal(2, pos.Cart.Count);
+                Assert.Equal("￥7.0", pos.Total);
+                Assert.Equal("1", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select group_concat(isDelete) from pos_suspend").ToString());
+            }
+        }
+
+        private static string[] Printed(Action print)
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printed");
+            Directory.CreateDirectory(folder);
+            var before = Directory.GetFiles(folder);
+            print();
+            return Directory.GetFiles(folder).Except(before).SelectMany(File.ReadAllLines).ToArray();
         }
     }
 }

@@ -186,6 +186,7 @@ namespace ElraVik
             this.Controls.Add(this.lblTitle);
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
+            this.ActiveControl = this.txtWeight;
             this.Name = "FrmTakeWeight";
             this.Text = "商品取重";
             this.KeyDown += new KeyEventHandler(this.FrmTakeWeight_KeyDown);

@@ -51,7 +51,7 @@ namespace ElraVik
             this.lblInfo = new Label();
             this.SuspendLayout();
             this.lblSuspendNo.Dock = DockStyle.Top;
-            this.lblSuspendNo.Font = new Font("Microsoft JhengHei", 11F, FontStyle.Bold);
+            this.lblSuspendNo.Font = new Font("Microsoft JhengHei", 10F, FontStyle.Bold);
             this.lblSuspendNo.Height = 28;
             this.lblSuspendNo.TextAlign = ContentAlignment.MiddleLeft;
             this.lblSuspendNo.Click += new EventHandler(this.UCSuspend_Click);

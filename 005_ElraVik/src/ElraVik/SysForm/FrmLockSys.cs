@@ -90,6 +90,7 @@ namespace ElraVik.SysForm
             this.Controls.Add(this.lblStaff);
             this.Controls.Add(this.lblTitle);
             this.FormBorderStyle = FormBorderStyle.None;
+            this.ActiveControl = this.txtPwd;
             this.Name = "FrmLockSys";
             this.ShowInTaskbar = false;
             this.Text = "锁屏";

@@ -97,6 +97,10 @@ namespace ElraVik
                     //设置员工编号.
                     APICommonData.staffCode = APICommonData.LoginStaff.staffCode;
                 }
+                else
+                {
+                    return;//关闭账户窗体(BtnCloseClick)即退出程序
+                }
             }
             #endregion
 

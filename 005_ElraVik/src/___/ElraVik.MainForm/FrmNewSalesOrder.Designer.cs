@@ -1233,6 +1233,7 @@ namespace ElraVik.MainForm
             this.Name = "FrmNewSalesOrder";
             this.Text = "订单信息";
             this.Shown += new System.EventHandler(this.FrmNewSalesOrder_Shown);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmNewSalesOrder_KeyDown);
             this.tbpHome.ResumeLayout(false);
             this.pnlTitle.ResumeLayout(false);

@@ -560,6 +560,9 @@ namespace ElraVik.MainForm
 
         private void FrmNewSalesOrder_KeyDown(object sender, KeyEventArgs e)
         {
+            //焦点在文本框/表格时热键同样生效(KeyPreview)
+            this.tabControl1_KeyDown(sender, e);
+            e.Handled = e.KeyCode == Keys.Return || e.KeyCode == Keys.End || (e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F5);
         }
 
         #region  异常单查询

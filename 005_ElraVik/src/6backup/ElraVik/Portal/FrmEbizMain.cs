@@ -83,7 +83,7 @@ namespace ElraVik {
                 mainSales.TopLevel = false;
                 mainSales.Dock = DockStyle.Fill;
                 palMain.Controls.Add(mainSales);
-                mainSales.Show();
+                this.Shown += (s, e) => mainSales.Show();//Mono 的模态循环会禁用此前已创建句柄的窗体(含内嵌窗体)，故在 Shown 时显示
                 ShowDataSwap(true);
             } else {
                 //触屏收银

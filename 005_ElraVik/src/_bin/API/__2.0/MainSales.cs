@@ -504,7 +504,7 @@ namespace ElraVik
             catch (Exception ex)
             {
 
-                Log.SaveLogByError(ex.Message);
+                Log.SaveLogByError(ex.ToString());
             }
         }
 

@@ -265,6 +265,8 @@ namespace ElraVik
             try
             {
                 string strPath = System.IO.Path.Combine("D:\\" + "abposbackup");
+                //Mono下"D:\"不是可用的路径(目录建成相对路径"D:\abposbackup",复制时却找"D:/abposbackup/"),备份到用户主目录
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) strPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "abposbackup");
                 if (!System.IO.Directory.Exists(strPath))
                 {
                     System.IO.Directory.CreateDirectory(strPath);
