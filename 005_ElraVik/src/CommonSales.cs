@@ -81,7 +81,7 @@ namespace ElraVik
             {
                 try
                 {
-                    if (process[i].ProcessName.ToString().Contains("DrasaRia"))
+                    if (process[i].ProcessName.ToString().Contains("DrasaRia") || process[i].ProcessName == "ElraVik")
                     {
                         process[i].Kill();
                     }

@@ -203,7 +203,7 @@ namespace Selling.Tests
                 pos.Answer<FrmSuspendList>(f => Pos.Call(f, "btnOK_BtnClick", null, null));
                 Pos.Click(pos.Sales, "btnQuDan");
                 Assert.Equal(2, pos.Cart.Count);
-                Assert.Equal("￥7.0", pos.Total);
+                Assert.Equal("￥7.00", pos.Total);
                 Assert.Equal("1", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select group_concat(isDelete) from pos_suspend").ToString());
             }
         }
