@@ -13,7 +13,6 @@ using Drasaria.DataModel.Sales;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.DataBLL.Apis;
-using DrasaRia.DataModel.Sys;
 using DrasaRia.Global;
 using DrasaRia.TControl;
 using DrasaRia.Tests;
@@ -29,7 +28,7 @@ namespace Selling.Tests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly TestDb db = new TestDb();
         private readonly string cloudDir = Path.Combine(Path.GetTempPath(), "selling-cloud-" + Guid.NewGuid().ToString("N"));
-        private readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+        private readonly Queue<KeyValuePair<Type, Action<Form>>> answers = new Queue<KeyValuePair<Type, Action<Form>>>();
         private readonly Timer timer = new Timer { Interval = 50 };
         public readonly CloudServer Cloud;
         public readonly PayGateway Gateway;
@@ -38,7 +37,7 @@ namespace Selling.Tests
         /// <summary>texts of the message boxes shown</summary>
         public readonly List<string> Messages = new List<string>();
 
-        public Pos(string cashierMode = "S", Action<HardwareSettingMaster> hardware = null)
+        public Pos(string cashierMode = "S", Action setup = null)
         {
             Gateway = new PayGateway(FreePort());
             Gateway.Start();
@@ -63,7 +62,7 @@ namespace Selling.Tests
             SysConfig.GetInstance().SysINIData.SalesPrintReport = true;
             SysConfig.GetInstance().G_LoginStaff = login.lstStaff.Single(s => s.staffCode == APICommonData.staffCode);
             Assert.True(login.IsHandover());
-            hardware?.Invoke(SysConfig.GetInstance().G_hardwareConfig);
+            setup?.Invoke();
             timer.Tick += OnTick;
             timer.Start();
             Main = new FrmEbizMain();
@@ -110,14 +109,20 @@ namespace Selling.Tests
         /// <summary>the next dialog of type T gets this answer (in order)</summary>
         public void Answer<T>(Action<T> act) where T : Form
         {
-            answers.Enqueue(f => { if (!(f is T)) return false; act((T)f); return true; });
+            answers.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
         }
 
         private void OnTick(object sender, EventArgs e)
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
             if (top == null || top is FrmWaiting) return;
-            if (answers.Count > 0 && answers.Peek()(top)) { answers.Dequeue(); return; }
+            if (answers.Count > 0 && answers.Peek().Key.IsInstanceOfType(top))
+            {
+                // run outside the tick, so that the dialogs it opens are answered too
+                Action<Form> act = answers.Dequeue().Value;
+                Main.BeginInvoke(new Action(() => act(top)));
+                return;
+            }
             if (top.GetType() == typeof(Form) && top.AcceptButton != null)
             {
                 // DrasaRiaMessageBox: note the text, answer OK / Yes

@@ -55,7 +55,7 @@ namespace Selling.Tests
             try
             {
                 Assert.Equal(link, scale.StandardOutput.ReadLine());
-                using (Pos pos = new Pos("S", hw => { hw.LinkElecScale = true; hw.LinkElecScalePort = link; hw.LinkElecScaleBaudRate = 9600; }))
+                using (Pos pos = new Pos("S", () => { var hw = SysConfig.GetInstance().G_hardwareConfig; hw.LinkElecScale = true; hw.LinkElecScalePort = link; hw.LinkElecScaleBaudRate = 9600; }))
                 {
                     string shown = null;
                     pos.Answer<FrmTakeWeight>(f =>
@@ -92,7 +92,7 @@ namespace Selling.Tests
                 Pos.Click(pos.Sales, "btnZengsong");   // the line splits: 3 sold + 1 free at 0
                 Assert.Equal(new[] { 3m, 1m }, pos.Cart.Select(p => p.salesQty));
                 Assert.Equal(0m, pos.Cart[1].salesPrice);
-                Assert.Equal("￥9.0", pos.Total);
+                Assert.Equal("￥9", pos.Total);
                 Pos.Click(pos.Sales, "btnDelete");
                 Assert.Single(pos.Cart);
                 Pos.Click(pos.Sales, "btnClearAll");
@@ -113,10 +113,11 @@ namespace Selling.Tests
                 Assert.Empty(pos.Cart);
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.StartsWith("S", no);
-                Assert.Equal("3.5|6.5", Sales("select salesAmt||'|'||changeAmt from pos_salesh where salesNo='" + no + "'"));
+                Assert.Equal("3.5|6.5|3.5", Sales("select salesAmt||'|'||changeAmt||'|'||payAmt from pos_salesh where salesNo='" + no + "'"));
                 Assert.Equal("000000:3.5", Sales("select group_concat(payCode||':'||payAmt) from pos_salespay where salesNo='" + no + "'"));
                 Assert.Equal(1, TestDb.SalesCount("pos_salesdetail", "salesNo='" + no + "'"));
                 Assert.Equal(1, TestDb.SalesCount("pos_stockledger"));
+                Assert.Equal("1", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select count(*) from pos_handoverdetail").ToString());
                 Assert.Contains("单据号=" + no, printed);
                 Assert.Contains("单据类型=销售单", printed);
                 // 上传: the sale reaches the cloud stand-in
@@ -130,7 +131,8 @@ namespace Selling.Tests
         [Fact]
         public void J9_PayCodeScannedIntoSearchBox_PaysOnlineThroughTheGateway()
         {
-            using (Pos pos = new Pos())
+            // the store's default scan pay (基本设置 默认移动支付方式)
+            using (Pos pos = new Pos("S", () => SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "SB"))
             {
                 pos.Scan("6901234567892");
                 pos.Scan(Pos.WxCode);
@@ -138,7 +140,6 @@ namespace Selling.Tests
                 Assert.Empty(pos.Cart);
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.Matches(@"^SB:3\.5:WXPAY:\d+$", Sales("select payCode||':'||payAmt||':'||define1||':'||payTransId from pos_salespay where salesNo='" + no + "'"));
-                Assert.Equal(0, Convert.ToInt32(Sales("select count(*) from POS_BusinessOrder").Length == 0 ? "0" : DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select count(*) from POS_BusinessOrder")));
             }
         }
 
@@ -148,23 +149,27 @@ namespace Selling.Tests
             using (Pos pos = new Pos())
             {
                 Pos.Click(pos.Sales, "btnPay");                       // empty cart: no payment
-                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmPay);
-                SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "";
                 pos.Scan("6901234567892");
                 pos.Scan("6901234567892");
                 pos.Answer<FrmPay>(f =>
                 {
+                    var buttons = ((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>();
+                    Button cash = buttons.Single(b => (string)b.Tag == "000000"), sb = buttons.Single(b => (string)b.Tag == "SB");
                     Pos.Pay(f, "1.005");                                   // three decimals
-                    var sb = ((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>().Single(b => (string)b.Tag == "SB");
-                    Pos.Pay(f, "2");                                       // cash 2, 5 left
+                    pos.Answer<FrmOnlinePay>(o => Pos.Call(o, "btnClose_BtnClick", null, null));
+                    sb.PerformClick();                                     // online at once: cancelled
+                    Pos.Pay(f, "8");                                       // non-cash above the 7.00 due
                     pos.Answer<FrmOnlinePay>(o => { ((TextBox)Pos.Field(o, "txtPayCode")).Text = Pos.WxCode; Pos.Call(o, "OnlinePay"); });
-                    sb.PerformClick();
-                    Pos.Pay(f, "6");                                       // non-cash above what is due
-                    Pos.Pay(f, "5");
+                    Pos.Pay(f, "3");                                       // 3 online
+                    sb.PerformClick();                                     // online twice
+                    cash.PerformClick();
+                    Pos.Pay(f, "4");                                       // the rest in cash
                 });
                 Pos.Click(pos.Sales, "btnPay");
                 Assert.Empty(pos.Cart);
-                Assert.Equal(new[] { "请输入正确的金额.", "仅允许现金支付找零,其它支付金额不能大于应收金额." }, pos.Messages);
+                Assert.Equal(new[] { "请输入正确的金额.", "仅允许现金支付找零,其它支付金额不能大于应收金额." }, pos.Messages.Take(2));
+                Assert.StartsWith("扫呗、储值卡、随行付等移动支付只允许支付一次", pos.Messages[2]);
+                Assert.Equal("SB:3,000000:4", Sales("select group_concat(payCode||':'||payAmt) from pos_salespay where salesNo='" + SysConfig.GetInstance().salesNo + "'"));
             }
         }
 

@@ -504,7 +504,7 @@ namespace ElraVik
             catch (Exception ex)
             {
 
-                Log.SaveLogByError(ex.ToString());
+                Log.SaveLogByError(ex.Message);
             }
         }
 
