@@ -89,7 +89,7 @@ namespace Cloud.Tests
             Assert.Equal(3.5m, ItemSkuBLL.GetInstance().GetItemSkuList().Single(p => p.itemCode == "6901234567892").retailPrice);
             Assert.Equal(new[] { "A", "C" }, StaffBLL.GetInstance().GetModelListByLogin().Select(p => p.staffTypeNo).OrderBy(p => p));
             Assert.Equal(new[] { "000000", "SB" }, PaymentBLL.GetInstance().GetModelListEnable().Select(p => p.payCode).OrderBy(p => p));
-            Assert.Equal("SB", ParamBLL.GetInstance().GetBaseParamList().Single(p => p.ParamKey == "LSDefaultYdPayCode").ParamValue);
+            Assert.Equal("000000", ParamBLL.GetInstance().GetBaseParamList().Single(p => p.ParamKey == "LSDefaultPayCode").ParamValue);
         }
 
         [Fact]

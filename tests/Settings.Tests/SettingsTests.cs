@@ -46,6 +46,8 @@ namespace Settings.Tests
                     Assert.Equal("2", Get<ComboBox>(again, "cmbQtyNumber").SelectedValue);
                     Assert.True(Get<UCCheckBox>(again, "chkDianXuan").Checked);
                 }
+                // 重新登录时(Login.InitSysParam)载入的参数仍是所存的值
+                Assert.Equal(2, ParamBLL.GetInstance().GetModel(SysConfig.GetInstance().SysINIData).baseParamConfig.QtyNumber);
             }
         }
 

@@ -352,7 +352,7 @@ namespace DrasaRia.DataBLL.Sys
             {
                 return model;
             }
-            List<ParamMaster> baseParamLst = lst.FindAll(p => string.Compare(p.ParamType, model.ParamType, true) == 0);
+            List<ParamMaster> baseParamLst = lst.FindAll(p => string.Compare(p.ParamType, model.ParamType, true) == 0 || (p.ParamType ?? string.Empty).StartsWith("LS"));//SaveBasicSetting 以 LS 类型保存
 
             //参数加载
             #region 参数加载
@@ -396,12 +396,12 @@ namespace DrasaRia.DataBLL.Sys
 
                 }
                 //LSDefaultPayCode      
-                if (string.Compare(para.ParamKey, "DefaultPayCode", true) == 0)
+                if (string.Compare(para.ParamKey, "LSDefaultPayCode", true) == 0)
                 {
                     model.DefaultPayCode = string.IsNullOrEmpty(para.ParamValue) ? "RB" : para.ParamValue;
                 }
                 //LSPriceNumber      
-                if (string.Compare(para.ParamKey, "PriceNumber", true) == 0)
+                if (string.Compare(para.ParamKey, "LSPriceNumber", true) == 0)
                 {
                     model.PriceNumber = string.IsNullOrEmpty(para.ParamValue) ? 2 : ConvertData.GetIntValue(para.ParamValue.ToString());
                 }
@@ -499,7 +499,7 @@ namespace DrasaRia.DataBLL.Sys
                     model.BaseCustDepositBfree = string.IsNullOrEmpty(para.ParamValue) ? false : para.ParamValue.Equals("1") ? true : false;
                 }
 
-                if (string.Compare(para.ParamKey, "DefaultYdPayCode", true) == 0)
+                if (string.Compare(para.ParamKey, "LSDefaultYdPayCode", true) == 0)
                 {
                     model.DefaultYdPayCode = para.ParamValue;
                 }
