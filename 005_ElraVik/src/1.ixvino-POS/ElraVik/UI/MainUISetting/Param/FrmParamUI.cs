@@ -19,6 +19,8 @@ namespace ElraVik
             this.IsMdiContainer = true;
             //设置页嵌入右侧Panel2并置于最前(Mono不允许MDI子窗体加入其他容器)
             splitContainer1.Panel2.ControlAdded += (s, e) => { e.Control.Dock = DockStyle.Fill; e.Control.BringToFront(); };
+            //无窗口管理器时(Mono/Xvfb)最大化不生效,按屏幕工作区铺满,否则设置页下部(保存按钮)被截掉
+            Load += (s, e) => { if (WindowState == FormWindowState.Maximized) Bounds = Screen.PrimaryScreen.WorkingArea; };
             InitForm();
         }
 
