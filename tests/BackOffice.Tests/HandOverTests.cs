@@ -1,9 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Global;
+using DrasaRia.Tests;
 using ElraVik.SysForm;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -15,7 +15,7 @@ namespace BackOffice.Tests
         [Fact]
         public void J17_HandOverTotalsSubmitsPrintsAndUploadsShift()
         {
-            using (Session s = new Session())
+            using (Till s = new Till())
             {
                 s.Sale("000000", "6901234567892", 2);
                 s.Sale("SB", "10001", 1);
@@ -26,15 +26,13 @@ namespace BackOffice.Tests
                 string[] before = Directory.GetFiles(printed);
                 DialogResult result = DialogResult.None;
                 // 交班 on MainSales
-                s.Drive(() => Session.Call(s.Sales, "panel2_Click", null, EventArgs.Empty), new Dictionary<Type, Action<Form>>
+                s.Answer<FrmHandOver>(f =>
                 {
-                    { typeof(FrmHandOver), f =>
-                        {
-                            salesAmt = Session.Field<Label>(f, "lblTTLSalesAmt").Text;
-                            Session.Key(f, "FrmHandOver_KeyDown", Keys.F1);
-                            result = f.DialogResult;
-                        } }
+                    salesAmt = Till.Field<Label>(f, "lblTTLSalesAmt").Text;
+                    Till.Key(f, "FrmHandOver_KeyDown", Keys.F1);
+                    result = f.DialogResult;
                 });
+                Till.Call(s.Sales, "panel2_Click", null, EventArgs.Empty);
                 Assert.Equal("￥19.80", salesAmt);
                 Assert.Contains("交班成功.", s.Messages);
                 Assert.Equal(DialogResult.Yes, result);
@@ -50,13 +48,11 @@ namespace BackOffice.Tests
         [Fact]
         public void J22_CloseRefusedWithItemsInCart()
         {
-            using (Session s = new Session())
+            using (Till s = new Till())
             {
                 s.Sales.BindData("6901234567892");
-                s.Drive(() => Session.Call(s.Main, "picClose_Click", null, EventArgs.Empty), new Dictionary<Type, Action<Form>>
-                {
-                    { typeof(FrmHandOver), f => f.Close() }
-                });
+                s.Answer<FrmHandOver>(f => f.Close());
+                Till.Call(s.Main, "picClose_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "不允许在有商品销售状态下登出系统." }, s.Messages);
                 // the shift is still open
                 Assert.False(DrasaRia.DataBLL.Sales.HandoverhBLL.GetInstance().GetHandOverStatus(SysConfig.POSId));

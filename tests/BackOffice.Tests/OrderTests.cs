@@ -18,21 +18,21 @@ namespace BackOffice.Tests
     // 订单 on MainSales (FrmEbizMain embeds it) opens FrmNewSalesOrder
     public class OrderTests
     {
-        private static void Orders(Session s, Action<FrmNewSalesOrder> script)
+        private static void Orders(Till s, Action<FrmNewSalesOrder> script)
         {
-            s.Drive(() => Session.Call(s.Sales, "palDingDan_Click", null, EventArgs.Empty),
-                new Dictionary<Type, Action<Form>> { { typeof(FrmNewSalesOrder), f => { script((FrmNewSalesOrder)f); f.Close(); } } });
+            s.Answer<FrmNewSalesOrder>(f => { script(f); f.Close(); });
+            Till.Call(s.Sales, "palDingDan_Click", null, EventArgs.Empty);
         }
 
         private static List<SalesHMaster> Listed(FrmNewSalesOrder f)
         {
-            return (List<SalesHMaster>)Session.Field<DataGridView>(f, "dgvSalesH").DataSource;
+            return (List<SalesHMaster>)Till.Field<DataGridView>(f, "dgvSalesH").DataSource;
         }
 
         [Fact]
         public void J11_QueryPagesByNumberAndFindsByPayNumber()
         {
-            using (Session s = new Session())
+            using (Till s = new Till())
             {
                 for (int i = 0; i < 15; i++) s.Sale("000000", "6901234567892", 1);
                 SalesCommonMaster online = s.Sale("SB", "6901234567892", 2);
@@ -40,17 +40,17 @@ namespace BackOffice.Tests
                 Orders(s, f =>
                 {
                     pages = Listed(f).Count;
-                    PagerControl pager = Session.Field<PagerControl>(f, "pagerControl1");
+                    PagerControl pager = Till.Field<PagerControl>(f, "pagerControl1");
                     ((Button)pager.Controls.Find("btnNext", true)[0]).PerformClick();
                     secondPage = Listed(f).Count;
-                    Session.Field<TextBox>(f, "txtOrderNo").Text = online.objSalesH.salesNo.Substring(3);
-                    Session.Call(f, "lblQuery_Click", null, EventArgs.Empty);
+                    Till.Field<TextBox>(f, "txtOrderNo").Text = online.objSalesH.salesNo.Substring(3);
+                    Till.Call(f, "lblQuery_Click", null, EventArgs.Empty);
                     byNo = Listed(f).Count;
-                    payInfo = Session.Field<Label>(f, "lblPayName").Text;
-                    qty = ((List<SalesDetailMaster>)Session.Field<DataGridView>(f, "dgvSalesdetail").DataSource).Single().salesQty;
-                    Session.Key(f, "FrmNewSalesOrder_KeyDown", Keys.F3);
-                    Session.Field<TextBox>(f, "txtOrderNo").Text = online.lstSalesPay[0].payTransId;
-                    Session.Call(f, "lblQuery_Click", null, EventArgs.Empty);
+                    payInfo = Till.Field<Label>(f, "lblPayName").Text;
+                    qty = ((List<SalesDetailMaster>)Till.Field<DataGridView>(f, "dgvSalesdetail").DataSource).Single().salesQty;
+                    Till.Key(f, "FrmNewSalesOrder_KeyDown", Keys.F3);
+                    Till.Field<TextBox>(f, "txtOrderNo").Text = online.lstSalesPay[0].payTransId;
+                    Till.Call(f, "lblQuery_Click", null, EventArgs.Empty);
                     byPay = Listed(f).Count;
                     found = Listed(f)[0].salesNo;
                 });
@@ -64,16 +64,16 @@ namespace BackOffice.Tests
         [Fact]
         public void J12_ReturnRefundsOnlinePayAndBooksReturnedQty()
         {
-            using (Session s = new Session())
+            using (Till s = new Till())
             {
                 SalesCommonMaster sale = s.Sale("SB", "6901234567892", 2, "10002", 5);
                 bool canReturnAgain = true;
                 Orders(s, f =>
                 {
-                    Session.Field<TextBox>(f, "txtOrderNo").Text = sale.objSalesH.salesNo;
-                    Session.Call(f, "lblQuery_Click", null, EventArgs.Empty);
-                    Session.Key(f, "FrmNewSalesOrder_KeyDown", Keys.F2);
-                    canReturnAgain = Session.Field<UCButton>(f, "btnRefund").Enabled;
+                    Till.Field<TextBox>(f, "txtOrderNo").Text = sale.objSalesH.salesNo;
+                    Till.Call(f, "lblQuery_Click", null, EventArgs.Empty);
+                    Till.Key(f, "FrmNewSalesOrder_KeyDown", Keys.F2);
+                    canReturnAgain = Till.Field<UCButton>(f, "btnRefund").Enabled;
                 });
                 Assert.Contains("[微信/支付宝(扫呗)]申请退款成功,退款金额:[13]", s.Messages);
                 Assert.Contains("退货成功", s.Messages);
@@ -90,29 +90,29 @@ namespace BackOffice.Tests
         [Fact]
         public void J14_PaidPendingOrderBecomesSaleUnpaidOneIsDeleted()
         {
-            using (Session s = new Session())
+            using (Till s = new Till())
             {
                 // FrmPay hands the cart to FrmOnlinePay, which pays at the gateway; the sale itself never got saved
-                SalesCommonMaster paid = Session.Cart("SB", "6901234567892", 2);
+                SalesCommonMaster paid = Receipts.Cart("SB", "6901234567892", 2);
                 string transId = null, paidOrder = null;
                 using (FrmOnlinePay pay = new FrmOnlinePay("SB", 7m, paid.objSalesH.id, "134567890123456789", paid))
                 {
-                    s.Drive(() => pay.ShowDialog(), new Dictionary<Type, Action<Form>>());
+                    pay.ShowDialog();
                     Assert.Equal(DialogResult.OK, pay.DialogResult);
                     transId = pay.ReturnTransId;
                     paidOrder = pay.orderFileName;
                 }
                 // a pending order whose payment never reached the gateway
-                BusinessOrderBLL.GetInstance().ReplaceSavePutOrder(Session.Cart("SB", "10001", 1), "SB", 12.8m, "01unpaid", "01unpaid");
+                BusinessOrderBLL.GetInstance().ReplaceSavePutOrder(Receipts.Cart("SB", "10001", 1), "SB", 12.8m, "01unpaid", "01unpaid");
                 int left = -1;
                 Orders(s, f =>
                 {
-                    TabControl tabs = Session.Field<TabControl>(f, "tabControl1");
+                    TabControl tabs = Till.Field<TabControl>(f, "tabControl1");
                     tabs.SelectedIndex = 1;
                     Action<string, Keys> press = (orderNo, key) =>
                     {
-                        Session.Call(f, "dgvAbnormalH_CellClick", null, new DataGridViewCellEventArgs(0, f.lstAbnormal.FindIndex(p => p.TableSalesNo == orderNo)));
-                        Session.Key(f, "FrmNewSalesOrder_KeyDown", key);
+                        Till.Call(f, "dgvAbnormalH_CellClick", null, new DataGridViewCellEventArgs(0, f.lstAbnormal.FindIndex(p => p.TableSalesNo == orderNo)));
+                        Till.Key(f, "FrmNewSalesOrder_KeyDown", key);
                     };
                     press("01unpaid", Keys.F4);
                     press(paidOrder, Keys.F4);

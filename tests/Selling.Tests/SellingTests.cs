@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Selling.Tests
 {
-    // Each job from MainSales as FrmEbizMain shows it after login; the dialogs are answered through Pos.Answer.
+    // Each job from MainSales as FrmEbizMain shows it after login; the dialogs are answered through Till.Answer.
     public class SellingTests
     {
         private static string Sales(string sql)
@@ -19,15 +19,22 @@ namespace Selling.Tests
             return Convert.ToString(DrasaRia.TData.SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql));
         }
 
-        private static void Modify(Pos pos, string value)
+        /// <summary>FrmPay's amount box and its Enter</summary>
+        private static void Pay(FrmPay pay, string amount)
         {
-            pos.Answer<FrmModify>(f => { ((TextBox)Pos.Field(f, "txtValue")).Text = value; Pos.Call(f, "btnOK_BtnClick", null, null); });
+            ((TextBox)Till.Field(pay, "txtPayValue")).Text = amount;
+            Till.Click(pay, "btnOK");
+        }
+
+        private static void Modify(Till pos, string value)
+        {
+            pos.Answer<FrmModify>(f => { ((TextBox)Till.Field(f, "txtValue")).Text = value; Till.Call(f, "btnOK_BtnClick", null, null); });
         }
 
         [Fact]
         public void J6_ScanCodeAndBarcodeScaleCodes_FillTheCart()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
                 pos.Scan("6901234567892");          // exact code
                 pos.Scan("KKKL");                   // pinyin, one hit
@@ -55,15 +62,15 @@ namespace Selling.Tests
             try
             {
                 Assert.Equal(link, scale.StandardOutput.ReadLine());
-                using (Pos pos = new Pos("S", () => { var hw = SysConfig.GetInstance().G_hardwareConfig; hw.LinkElecScale = true; hw.LinkElecScalePort = link; hw.LinkElecScaleBaudRate = 9600; }))
+                using (Till pos = new Till("S", () => { var hw = SysConfig.GetInstance().G_hardwareConfig; hw.LinkElecScale = true; hw.LinkElecScalePort = link; hw.LinkElecScaleBaudRate = 9600; }))
                 {
                     string shown = null;
                     pos.Answer<FrmTakeWeight>(f =>
                     {
-                        var box = (TextBox)Pos.Field(f, "txtWeight");
+                        var box = (TextBox)Till.Field(f, "txtWeight");
                         while (box.Text == "") { Application.DoEvents(); Thread.Sleep(20); }
                         shown = box.Text;
-                        Pos.Call(f, "btnOK_BtnClick", null, null);
+                        Till.Call(f, "btnOK_BtnClick", null, null);
                     });
                     pos.Scan("10001");
                     Assert.Equal("0.755", shown);
@@ -80,22 +87,22 @@ namespace Selling.Tests
         [Fact]
         public void J8_EditLines_QuantityPriceFreeDeleteClear()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
                 pos.Scan("6901234567892");
                 Modify(pos, "4");
-                Pos.Click(pos.Sales, "btnModifyQty");
+                Till.Click(pos.Sales, "btnModifyQty");
                 Modify(pos, "3");
-                Pos.Click(pos.Sales, "btnModifyPrice");
+                Till.Click(pos.Sales, "btnModifyPrice");
                 Assert.Equal("￥12", pos.Total);
                 Modify(pos, "1");
-                Pos.Click(pos.Sales, "btnZengsong");   // the line splits: 3 sold + 1 free at 0
+                Till.Click(pos.Sales, "btnZengsong");   // the line splits: 3 sold + 1 free at 0
                 Assert.Equal(new[] { 3m, 1m }, pos.Cart.Select(p => p.salesQty));
                 Assert.Equal(0m, pos.Cart[1].salesPrice);
                 Assert.Equal("￥9", pos.Total);
-                Pos.Click(pos.Sales, "btnDelete");
+                Till.Click(pos.Sales, "btnDelete");
                 Assert.Single(pos.Cart);
-                Pos.Click(pos.Sales, "btnClearAll");
+                Till.Click(pos.Sales, "btnClearAll");
                 Assert.Empty(pos.Cart);
                 Assert.Equal("￥0", pos.Total);
             }
@@ -104,12 +111,12 @@ namespace Selling.Tests
         [Fact]
         public void J9_CashWithChange_SaleLandsPrintsUploadsAndReprints()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
                 SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "";   // no quick scan pay: the cashier keys the tendered cash
                 pos.Scan("6901234567892");
-                pos.Answer<FrmPay>(f => Pos.Pay(f, "10"));
-                string[] printed = Printed(() => Pos.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space)));
+                pos.Answer<FrmPay>(f => Pay(f, "10"));
+                string[] printed = Printed(() => Till.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space)));
                 Assert.Empty(pos.Cart);
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.StartsWith("S", no);
@@ -124,7 +131,7 @@ namespace Selling.Tests
                 for (int i = 0; i < 100 && !pos.Cloud.Rows("pos_salesh").Any(r => (string)r["salesNo"] == no); i++) Thread.Sleep(50);
                 Assert.Contains(pos.Cloud.Rows("pos_salesh"), r => (string)r["salesNo"] == no);
                 // J13 重印上单
-                Assert.Contains("单据类型=销售单-重印单", Printed(() => Pos.Click(pos.Sales, "btnOpenReprintSales")));
+                Assert.Contains("单据类型=销售单-重印单", Printed(() => Till.Click(pos.Sales, "btnOpenReprintSales")));
             }
         }
 
@@ -132,11 +139,11 @@ namespace Selling.Tests
         public void J9_PayCodeScannedIntoSearchBox_PaysOnlineThroughTheGateway()
         {
             // the store's default scan pay (基本设置 默认移动支付方式)
-            using (Pos pos = new Pos("S", () => SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "SB"))
+            using (Till pos = new Till("S", () => SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode = "SB"))
             {
                 pos.Scan("6901234567892");
-                pos.Scan(Pos.WxCode);
-                Pos.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space));
+                pos.Scan(Till.WxCode);
+                Till.Call(pos.Sales, "MainSalesKeyDown", null, new KeyEventArgs(Keys.Space));
                 Assert.Empty(pos.Cart);
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.Matches(@"^SB:3\.5:WXPAY:\d+$", Sales("select payCode||':'||payAmt||':'||define1||':'||payTransId from pos_salespay where salesNo='" + no + "'"));
@@ -146,26 +153,26 @@ namespace Selling.Tests
         [Fact]
         public void J9_SecondMethodForTheRest_AndMistakesRefused()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
-                Pos.Click(pos.Sales, "btnPay");                       // empty cart: no payment
+                Till.Click(pos.Sales, "btnPay");                       // empty cart: no payment
                 pos.Scan("6901234567892");
                 pos.Scan("6901234567892");
                 pos.Answer<FrmPay>(f =>
                 {
-                    var buttons = ((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>();
+                    var buttons = ((Control)Till.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>();
                     Button cash = buttons.Single(b => (string)b.Tag == "000000"), sb = buttons.Single(b => (string)b.Tag == "SB");
-                    Pos.Pay(f, "1.005");                                   // three decimals
-                    pos.Answer<FrmOnlinePay>(o => Pos.Call(o, "btnClose_BtnClick", null, null));
+                    Pay(f, "1.005");                                   // three decimals
+                    pos.Answer<FrmOnlinePay>(o => Till.Call(o, "btnClose_BtnClick", null, null));
                     sb.PerformClick();                                     // online at once: cancelled
-                    Pos.Pay(f, "8");                                       // non-cash above the 7.00 due
-                    pos.Answer<FrmOnlinePay>(o => { ((TextBox)Pos.Field(o, "txtPayCode")).Text = Pos.WxCode; Pos.Call(o, "OnlinePay"); });
-                    Pos.Pay(f, "3");                                       // 3 online
+                    Pay(f, "8");                                       // non-cash above the 7.00 due
+                    pos.Answer<FrmOnlinePay>(o => { ((TextBox)Till.Field(o, "txtPayCode")).Text = Till.WxCode; Till.Call(o, "OnlinePay"); });
+                    Pay(f, "3");                                       // 3 online
                     sb.PerformClick();                                     // online twice
                     cash.PerformClick();
-                    Pos.Pay(f, "4");                                       // the rest in cash
+                    Pay(f, "4");                                       // the rest in cash
                 });
-                Pos.Click(pos.Sales, "btnPay");
+                Till.Click(pos.Sales, "btnPay");
                 Assert.Empty(pos.Cart);
                 Assert.Equal(new[] { "请输入正确的金额.", "仅允许现金支付找零,其它支付金额不能大于应收金额." }, pos.Messages.Take(2));
                 Assert.StartsWith("扫呗、储值卡、随行付等移动支付只允许支付一次", pos.Messages[2]);
@@ -176,18 +183,18 @@ namespace Selling.Tests
         [Fact]
         public void J10_ReturnWithoutTicket_RefundsAndLandsAnRSale()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
-                Pos.Call(pos.Sales, "palTuihuo_Click", null, null);
+                Till.Call(pos.Sales, "palTuihuo_Click", null, null);
                 pos.Scan("6901234567892");
                 Assert.Equal(-1m, pos.Cart.Single().salesQty);
-                Assert.Equal("退款", ((Button)Pos.Field(pos.Sales, "btnPay")).Text);
+                Assert.Equal("退款", ((Button)Till.Field(pos.Sales, "btnPay")).Text);
                 pos.Answer<FrmPay>(f =>
                 {
-                    Assert.DoesNotContain(((Control)Pos.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>(), b => (string)b.Tag == "SB");
-                    Pos.Pay(f, "3.5");
+                    Assert.DoesNotContain(((Control)Till.Field(f, "tableLayoutPanel1")).Controls.OfType<Button>(), b => (string)b.Tag == "SB");
+                    Pay(f, "3.5");
                 });
-                Pos.Click(pos.Sales, "btnPay");
+                Till.Click(pos.Sales, "btnPay");
                 string no = SysConfig.GetInstance().salesNo;
                 Assert.StartsWith("R", no);
                 Assert.Equal("-3.5|-3.5", Sales("select h.salesAmt||'|'||p.payAmt from pos_salesh h join pos_salespay p on p.salesId=h.id where h.salesNo='" + no + "'"));
@@ -198,15 +205,15 @@ namespace Selling.Tests
         [Fact]
         public void J15_J16_ParkAndRecallASale()
         {
-            using (Pos pos = new Pos())
+            using (Till pos = new Till())
             {
                 pos.Scan("6901234567892");
                 pos.Scan("KKKL");
-                Pos.Click(pos.Sales, "btbCunDan");
+                Till.Click(pos.Sales, "btbCunDan");
                 Assert.Empty(pos.Cart);
                 Assert.Equal("0", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select group_concat(isDelete) from pos_suspend").ToString());
-                pos.Answer<FrmSuspendList>(f => Pos.Call(f, "btnOK_BtnClick", null, null));
-                Pos.Click(pos.Sales, "btnQuDan");
+                pos.Answer<FrmSuspendList>(f => Till.Call(f, "btnOK_BtnClick", null, null));
+                Till.Click(pos.Sales, "btnQuDan");
                 Assert.Equal(2, pos.Cart.Count);
                 Assert.Equal("￥7.00", pos.Total);
                 Assert.Equal("1", DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select group_concat(isDelete) from pos_suspend").ToString());

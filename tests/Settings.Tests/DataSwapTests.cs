@@ -32,7 +32,7 @@ namespace Settings.Tests
         [Fact]
         public void J18_Download_ByButtonAndByTimer_BringsCloudChangesToTableAndItemCache()
         {
-            using (Till till = new Till())
+            using (Till till = new Till(shift: false))
             {
                 FrmDataSwap swap = OpenDataSwap(till);
                 till.Cloud.Change("pos_itemsku", "id", "SKU01", r => r["itemName"] = "可口可乐500ml");
@@ -52,7 +52,7 @@ namespace Settings.Tests
         [Fact]
         public void J19_Upload_SendsWaitingRows_AndShowsTheCountLeftWhenTheCloudIsDown()
         {
-            using (Till till = new Till())
+            using (Till till = new Till(shift: false))
             {
                 FrmDataSwap swap = OpenDataSwap(till);
                 SalesHelperExec("INSERT INTO pos_salesh(id,salesNo,compCode,salesAmt,isUpload) VALUES('SH1','S0101','DR0001',7,0)");
@@ -72,7 +72,7 @@ namespace Settings.Tests
         [Fact]
         public void J20_NetworkTest_AndHeartbeat_ReachTheCloud()
         {
-            using (Till till = new Till())
+            using (Till till = new Till(shift: false))
             {
                 FrmDataSwap swap = OpenDataSwap(till);
                 Till.Click(swap, "btnCheckNet");

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using DrasaRia.Common;
+using DrasaRia.Tests;
 using ElraVik;
 using Xunit;
 

@@ -9,11 +9,27 @@ using DrasaRia.DataBLL.Sys;
 using DrasaRia.Device;
 using DrasaRia.Global;
 using DrasaRia.TControl;
+using DrasaRia.Tests;
 using ElraVik;
 using Xunit;
 
 namespace Settings.Tests
 {
+    public static class TillSettings
+    {
+        /// <summary>FrmParamUI as MainSales' 设置 opens it; the page the button shows gets the answer, then 返回</summary>
+        public static void Settings<T>(this Till till, string pageButton, Action<T> act) where T : Form
+        {
+            till.Answer<FrmParamUI>(p =>
+            {
+                ((Control)Till.Field(p, pageButton)).GetType().GetMethod("PerformClick")?.Invoke(Till.Field(p, pageButton), null);
+                act(((SplitContainer)Till.Field(p, "splitContainer1")).Panel2.Controls.OfType<T>().First());
+                p.DialogResult = DialogResult.OK;
+            });
+            Till.Call(till.Sales, "palSetting_Click", till.Sales, EventArgs.Empty);
+        }
+    }
+
     public class SettingsTests
     {
         private static T Get<T>(object form, string name)
@@ -24,7 +40,7 @@ namespace Settings.Tests
         [Fact]
         public void J23_J29_BasicSettings_SavedUploadedInForceAfterReopen_AndTouchModeChangesTheLayout()
         {
-            using (Till till = new Till())
+            using (Till till = new Till(shift: false))
             {
                 Assert.False(till.Sales.boolToch);
                 till.Settings<FrmBasicSettingUI>("btnBasicSetting", page =>
@@ -60,7 +76,7 @@ namespace Settings.Tests
             try
             {
                 Assert.Equal(port, scale.StandardOutput.ReadLine());
-                using (Till till = new Till())
+                using (Till till = new Till(shift: false))
                 {
                     string weight = null;
                     till.Settings<FrmElecSetting>("btnDZCSetting", page =>
@@ -96,7 +112,7 @@ namespace Settings.Tests
             string sent = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BarCode", "sent", "127.0.0.1.txt");
             File.Delete(sent);
             File.Delete(Path.Combine(Application.StartupPath, "BarCode", "DHTM_A_IPelecPLUType.ini"));
-            using (Till till = new Till())
+            using (Till till = new Till(shift: false))
             {
                 till.Answer<FrmBarCcSet>(set =>
                 {

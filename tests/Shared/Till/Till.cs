@@ -1,6 +1,6 @@
-// The till as the program starts it: FrmAccount's cloud login and full download from the cloud stand-in, till 01,
-// Login (INI, parameters, staff, item cache), then FrmEbizMain with its MainSales and hidden FrmDataSwap; dialogs are
-// answered by a timer.
+// The till as the program starts it, for the tests that drive ElraVik's forms: fresh databases, the cloud and pay gateway
+// stand-ins, FrmAccount's cloud login and full download, till 01, Login (INI, parameters, staff, item cache, shift), then
+// FrmEbizMain with its MainSales; dialogs are answered by a timer. Linked only by the projects that reference the stand-ins.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,34 +10,45 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CloudStandIn;
+using Drasaria.DataModel.Sales;
 using DrasaRia.API;
 using DrasaRia.Common;
+using DrasaRia.DataBLL;
 using DrasaRia.DataBLL.Apis;
 using DrasaRia.Global;
 using DrasaRia.TControl;
-using DrasaRia.Tests;
 using ElraVik;
+using PayGatewayStandIn;
 using Xunit;
 
-namespace Settings.Tests
+namespace DrasaRia.Tests
 {
     public sealed class Till : IDisposable
     {
+        /// <summary>a WeChat pay code the gateway stand-in accepts</summary>
+        public const string WxCode = "134567890123456789";
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly TestDb db = new TestDb();
-        private readonly string cloudDir = Path.Combine(Path.GetTempPath(), "settings-cloud-" + Guid.NewGuid().ToString("N"));
+        public readonly TestDb Db = new TestDb();
+        private readonly string cloudDir = Path.Combine(Path.GetTempPath(), "till-cloud-" + Guid.NewGuid().ToString("N"));
         private readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly Timer timer = new Timer { Interval = 50 };
         public readonly CloudServer Cloud;
+        public readonly PayGateway Gateway;
+        /// <summary>the main window Login opens, with MainSales embedded</summary>
         public readonly FrmEbizMain Main;
         public readonly MainSales Sales;
         /// <summary>texts of the message boxes shown</summary>
         public readonly List<string> Messages = new List<string>();
 
-        public Till()
+        /// <param name="shift">Login opens the shift (IsHandover) as btnLogin_Click does</param>
+        /// <param name="setup">runs after Login, before FrmEbizMain opens</param>
+        public Till(string cashierMode = "S", Action setup = null, bool shift = true)
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "ebiz.ini"));
+            Gateway = new PayGateway(FreePort());
+            Gateway.Start();
             Cloud = new CloudServer(FreePort(), cloudDir, null, FreePort());
+            Cloud.Change("wp_compcode_store_payconfig", "payType", "SB", r => r["remark2"] = "http://127.0.0.1:" + Gateway.Port + "/");
             Cloud.Start();
             APICommonData.HttpURLYunExchange = Cloud.BaseUrl;
             // FrmAccount: cloud account, its store, the first full download
@@ -47,17 +58,28 @@ namespace Settings.Tests
             APICommonData.staffCode = APICommonData.LoginStaff.staffCode;
             var token = APICommonData.LoginToken.sysCompany;
             SysConfig.GetInstance().G_StoreInfo = DataSwapBLL.GetInstance().GetListStore(token.compCode, token.parentCompCode, "1", "sales").Single();
+            APICommonData.storeId = SysConfig.GetInstance().G_StoreInfo.id;
             DataSwap.GetInstance().DownloadAllData(token.parentCompCode, token.compCode, "", true);
-            // FrmCreatePos: till 01; Login: INI, parameters, staff, item cache
+            // FrmCreatePos: till 01; Login: INI, parameters, staff, item cache, its Load's store, then btnLogin_Click's staff and shift
             SysConfig.POSId = "01";
-            new Login(false).Dispose();
-            SysConfig.GetInstance().G_LoginStaff = APICommonData.LoginStaff;
+            using (Login login = new Login(false))
+            {
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore($" and id='{APICommonData.storeId}' ");
+                SysConfig.CashierMode = cashierMode;
+                SysConfig.GetInstance().SalesMode = true;
+                SysConfig.GetInstance().salesNo = null;
+                SysConfig.GetInstance().SysINIData.SalesPrintReport = true;
+                SysConfig.GetInstance().G_LoginStaff = login.lstStaff.Single(s => s.staffCode == APICommonData.staffCode);
+                SysConfig.GetInstance().HandoverHId = null;
+                if (shift) Assert.True(login.IsHandover());
+            }
+            setup?.Invoke();
             timer.Tick += OnTick;
             timer.Start();
             Main = new FrmEbizMain();
             Main.Show();
             Application.DoEvents();
-            Sales = (MainSales)Field(Main, "mainSales");
+            Sales = Field<MainSales>(Main, "mainSales");
         }
 
         public void Dispose()
@@ -65,9 +87,11 @@ namespace Settings.Tests
             timer.Stop();
             typeof(CommonSales).GetField("ExecuteUpDown", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Main.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Cloud.Stop();
-            db.Dispose();
-            Directory.Delete(cloudDir, true);
+            Gateway.Stop();
+            Db.Dispose();
+            try { Directory.Delete(cloudDir, true); } catch (IOException) { }
         }
 
         private static int FreePort()
@@ -79,37 +103,32 @@ namespace Settings.Tests
             return port;
         }
 
-        public static object Field(object o, string name)
+        /// <summary>a field or property, private or inherited</summary>
+        public static T Field<T>(object o, string name)
         {
-            return o.GetType().GetField(name, Any).GetValue(o);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return (T)f.GetValue(o);
+                PropertyInfo p = t.GetProperty(name, Any);
+                if (p != null) return (T)p.GetValue(o);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
         }
 
-        public static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
+        public static object Field(object o, string name) => Field<object>(o, name);
 
-        public static void Click(object o, string button)
-        {
-            ((Button)Field(o, button)).PerformClick();
-        }
+        public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 
-        /// <summary>the next dialog of type T gets this answer</summary>
+        public static void Click(object o, string button) => Field<Button>(o, button).PerformClick();
+
+        /// <summary>a hot key as the form's own key handler receives it</summary>
+        public static void Key(object o, string handler, Keys key) => Call(o, handler, null, new KeyEventArgs(key));
+
+        /// <summary>the next dialog of type T gets this answer (answers of one type in order)</summary>
         public void Answer<T>(Action<T> act) where T : Form
         {
             answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
-        }
-
-        /// <summary>FrmParamUI as MainSales' 设置 opens it; the page the button shows gets the answer, then 返回</summary>
-        public void Settings<T>(string pageButton, Action<T> act) where T : Form
-        {
-            Answer<FrmParamUI>(p =>
-            {
-                ((Control)Field(p, pageButton)).GetType().GetMethod("PerformClick")?.Invoke(Field(p, pageButton), null);
-                act(((SplitContainer)Field(p, "splitContainer1")).Panel2.Controls.OfType<T>().First());
-                p.DialogResult = DialogResult.OK;
-            });
-            Call(Sales, "palSetting_Click", Sales, EventArgs.Empty);
         }
 
         private void OnTick(object sender, EventArgs e)
@@ -156,5 +175,17 @@ namespace Settings.Tests
         {
             return Cloud.Rows(table).FirstOrDefault(r => (string)r[key] == value);
         }
+
+        /// <summary>types a code into MainSales' search box and presses Enter</summary>
+        public void Scan(string code)
+        {
+            TextBox box = Field<TextBox>(Sales, Sales.boolToch ? "txtKeyword1" : "txtKeyword");
+            box.Text = code;
+            Call(Sales, Sales.boolToch ? "txtKeyword1_KeyPress" : "txtKeyword_KeyPress", box, new KeyPressEventArgs('\r'));
+        }
+
+        public List<SalesDetailMaster> Cart => Field<UCSalesRowList>(Sales, "ucSalesRowList1").SalesItemList;
+
+        public string Total => Field<Label>(Sales, "lblPay").Text;
     }
 }
