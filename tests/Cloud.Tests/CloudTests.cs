@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using CloudStandIn;
 using Drasaria.DataModel.Sales;
 using DrasaRia.API;
@@ -31,7 +29,7 @@ namespace Cloud.Tests
 
         public CloudTests()
         {
-            server = new CloudServer(FreePort(), dataDir, null, FreePort());
+            server = new CloudServer(TestDb.FreePort(), dataDir, null, TestDb.FreePort());
             server.Start();
             APICommonData.HttpURLYunExchange = server.BaseUrl;
             APICommonData.LoginToken = null;
@@ -43,15 +41,6 @@ namespace Cloud.Tests
             server.Stop();
             db.Dispose();
             Directory.Delete(dataDir, true);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         /// <summary>FrmAccount: login, list the stores, pick one, first sync with isInit</summary>

@@ -11,6 +11,16 @@ namespace DrasaRia.Tests
 {
     public sealed class TestDb : IDisposable
     {
+        /// <summary>A free loopback port for a stand-in started by a test.</summary>
+        public static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
         public const string Password = "YOUR_DB_PASSWORD";
         public string Folder { get; }
 

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CloudStandIn;
@@ -31,7 +29,7 @@ namespace Start.Tests
 
         public FirstStart()
         {
-            Cloud = new CloudServer(FreePort(), cloudDir, null, FreePort());
+            Cloud = new CloudServer(TestDb.FreePort(), cloudDir, null, TestDb.FreePort());
             Cloud.Start();
             APICommonData.HttpURLYunExchange = Cloud.BaseUrl;
             APICommonData.userId = APICommonData.staffCode = null;
@@ -76,15 +74,6 @@ namespace Start.Tests
             Application.Run(login);
             answers.Clear();
             return opened;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         private static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);

@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CloudStandIn;
@@ -45,9 +43,9 @@ namespace DrasaRia.Tests
         public Till(string cashierMode = "S", Action setup = null, bool shift = true)
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "ebiz.ini"));
-            Gateway = new PayGateway(FreePort());
+            Gateway = new PayGateway(TestDb.FreePort());
             Gateway.Start();
-            Cloud = new CloudServer(FreePort(), cloudDir, null, FreePort());
+            Cloud = new CloudServer(TestDb.FreePort(), cloudDir, null, TestDb.FreePort());
             Cloud.Change("wp_compcode_store_payconfig", "payType", "SB", r => r["remark2"] = "http://127.0.0.1:" + Gateway.Port + "/");
             Cloud.Start();
             APICommonData.HttpURLYunExchange = Cloud.BaseUrl;
@@ -92,15 +90,6 @@ namespace DrasaRia.Tests
             Gateway.Stop();
             Db.Dispose();
             try { Directory.Delete(cloudDir, true); } catch (IOException) { }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         /// <summary>a field or property, private or inherited</summary>
