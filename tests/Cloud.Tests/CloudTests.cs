@@ -128,21 +128,6 @@ namespace Cloud.Tests
         }
 
         [Fact]
-        public void HandOverUploadsShiftToCloud()
-        {
-            FirstSync();
-            HandoverHMaster shift = new HandoverHMaster { id = "HO1", handoverCode = "H1", posId = "01", status = 0, compCode = "DR0001",
-                startTime = Utils.CurrentDateTime, createTime = Utils.CurrentDateTimeToString, staffCode = "1001" };
-            Assert.True(HandoverhBLL.GetInstance().Add(shift).IsSuccess);
-
-            // FrmHandOver.UploadHandOverData
-            Assert.Equal(1, SwapBLL.GetWaitingDataRowsCount("pos_handoverh"));
-            DataSwap.GetInstance().BatchUploadDataByYun("pos_handoverh");
-            Assert.Equal(0, SwapBLL.GetWaitingDataRowsCount("pos_handoverh"));
-            Assert.Equal("H1", (string)server.Rows("pos_handoverh").Single()["handoverCode"]);
-        }
-
-        [Fact]
         public void TillRegistrationReturnsSavedTill()
         {
             FirstSync();

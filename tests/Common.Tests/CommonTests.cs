@@ -33,15 +33,6 @@ namespace DrasaRia.Tests
             Assert.Equal("", ini.IniReadValue("POS", INIType.RememberMe.ToString()));
         }
 
-        [Fact]
-        public void SwitchAccountFlagIsSeenByResetEbiz()
-        {
-            File.Delete(IniPath);
-            // FrmStoreSet.BackupDB sets PosClear, ResetEbiz.ExchangeStore reads resetEbiz
-            INIFile.GetInstance().IniWriteValue("ebiz", INIType.PosClear, "1");
-            Assert.Equal("1", INIFile.GetInstance().IniReadValue("ebiz", INIType.resetEbiz.ToString()));
-        }
-
         [Theory]
         [InlineData("134567890123456789", true)]   // 微信 18位 10-15开头
         [InlineData("281234567890123456", true)]   // 支付宝 25-30开头

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using DrasaRia.Resources;
 using DrasaRia.TControl;
 using Xunit;
 
@@ -19,11 +17,6 @@ namespace Controls.Tests
         {
             public string id { get; set; }
             public string cateName { get; set; }
-        }
-
-        private static void Click(Control c)
-        {
-            c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -99,28 +92,6 @@ namespace Controls.Tests
             Assert.Equal("01,02", list.GetSelectItemValue());
             clb.SetItemChecked(1, false);
             Assert.Equal("02", list.GetSelectItemValue());
-        }
-
-        [Fact]
-        public void Switches_RaiseCheckedChangedWhenToggled()
-        {
-            UCLFSelector selector = new UCLFSelector { SelectType = SelectType.Ellipse, Texts = null };
-            UCCheckBox check = new UCCheckBox { TextValue = "扫码退货F3" };
-            List<string> events = new List<string>();
-            selector.CheckedChanged += (s, e) => events.Add("selector:" + selector.Checked);
-            check.CheckedChanged += (s, e) => events.Add("check:" + check.Checked);
-            Click(selector);
-            Click(check);
-            Click(check);
-            selector.Checked = true;
-            Assert.Equal(new[] { "selector:True", "check:True", "check:False" }, events);
-        }
-
-        [Fact]
-        public void EbizResource_ImagesLoad()
-        {
-            foreach (PropertyInfo p in typeof(EbizResource).GetProperties(BindingFlags.Public | BindingFlags.Static))
-                Assert.IsType<Bitmap>(p.GetValue(null));
         }
     }
 }

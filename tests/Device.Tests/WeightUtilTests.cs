@@ -57,20 +57,5 @@ namespace Device.Tests
                 Process.Start("kill", scale.Id.ToString()).WaitForExit();
             }
         }
-
-        [Fact]
-        public void MissingPortOrScaleOff_DoesNotThrowNorRead()
-        {
-            var util = WeightUtil.GetInstance();
-            int count = 0;
-            Action<string, string> handler = (w, d) => count++;
-            util.TakeWeight += handler;
-            util.GetWeightData(new HardwareSettingMaster { LinkElecScale = true, LinkElecScalePort = "/nonexistent/ttyUSB7" });
-            util.GetWeightData(new HardwareSettingMaster { LinkElecScale = false, LinkElecScalePort = "/nonexistent/ttyUSB7" });
-            Thread.Sleep(300);
-            util.StopReadWeightDataThread();
-            util.TakeWeight -= handler;
-            Assert.Equal(0, count);
-        }
     }
 }

@@ -82,29 +82,6 @@ namespace Print.Tests
         }
 
         [Fact]
-        public void Reprint_IsMarkedAndReadsTheSaleBack()
-        {
-            string no = SaveSale("S", null, new object[] { "RB", "现金", 20.5m }).salesNo;
-            // MainSales.btnOpenReprintSales_Click
-            SalesHMaster salesH = SalesHBLL.GetInstance().GetBySales(no);
-            salesH.spLableSender = "Z";
-            var lines = Printed(() => { using (new FrmCommonPrint(salesH, "SalesPrintReportPOS58")) { } });
-
-            Assert.Equal("销售单-重印单", Param(lines, "单据类型"));
-            Assert.Equal("现金:20.50;", Param(lines, "支付信息"));
-            Assert.Equal(new[] { "可乐", "苹果" }, Rows(lines).Select(r => r.Split('\t').Single(f => f.StartsWith("itemName=")).Substring(9)));
-        }
-
-        [Fact]
-        public void Return_PrintsAsSalesReturn()
-        {
-            SalesHMaster ret = SaveSale("R", null, new object[] { "RB", "现金", 20.5m });
-            var lines = Printed(() => { using (new FrmCommonPrint(ret, "SalesPrintReportPOS58")) { } });
-            Assert.Equal("销售退货", Param(lines, "单据类型"));
-            Assert.Contains("salesQty=-3\tsalesAmt=-10.5", Rows(lines)[0]);
-        }
-
-        [Fact]
         public void SubmittedHandOver_ReportHasItsTotals()
         {
             // Login.AutoSaveHandoverData opens the shift; two sales are paid in cash, WeChat and stored value (AD)

@@ -19,16 +19,24 @@ namespace Settings.Tests
             Directory.CreateDirectory(appData);
             File.WriteAllText(Path.Combine(appData, "ebiz.db"), "main");
             File.WriteAllText(Path.Combine(appData, "ebiz_sales.db"), "sales");
+            bool madeBackups = !Directory.Exists(backups);
             Directory.CreateDirectory(backups);
             var before = Directory.GetFiles(backups);
 
             // FrmStoreSet 退出云账号 after its two confirms: backup + flag, then Process.Start("ResetEbiz") from the program's folder
-            using (FrmStoreSet set = new FrmStoreSet())
-                Assert.True((bool)Till.Call(set, "BackupDB"));
-            Assert.Equal("1", INIFile.GetInstance().IniReadValue("ebiz", INIType.PosClear.ToString()));
-            string backup = Directory.GetFiles(backups, "POSBack*.db").Except(before).Single();
-            Assert.Equal("sales", File.ReadAllText(backup));
-            File.Delete(backup);
+            try
+            {
+                using (FrmStoreSet set = new FrmStoreSet())
+                    Assert.True((bool)Till.Call(set, "BackupDB"));
+                Assert.Equal("1", INIFile.GetInstance().IniReadValue("ebiz", INIType.PosClear.ToString()));
+                string backup = Directory.GetFiles(backups, "POSBack*.db").Except(before).Single();
+                Assert.Equal("sales", File.ReadAllText(backup));
+            }
+            finally
+            {
+                foreach (string made in Directory.GetFiles(backups).Except(before)) File.Delete(made);
+                if (madeBackups) Directory.Delete(backups);
+            }
             Environment.CurrentDirectory = bin;
             using (Process reset = Process.Start("ResetEbiz"))
             {

@@ -103,6 +103,8 @@ namespace Settings.Tests
             {
                 WeightUtil.GetInstance().StopReadWeightDataThread();
                 Process.Start("kill", scale.Id.ToString()).WaitForExit();
+                scale.WaitForExit(5000);
+                File.Delete(port);
             }
         }
 
