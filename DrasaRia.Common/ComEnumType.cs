@@ -106,8 +106,8 @@ namespace DrasaRia.Common
         {
             Offline,
             RETURN,
-            BaoLiu,
-            ShangJia
+            BaoLiu = Offline,
+            ShangJia = 3
         }
 
         /// <summary>

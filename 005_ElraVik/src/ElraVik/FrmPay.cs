@@ -625,7 +625,7 @@ namespace ElraVik
                
                 if (this.SalesMode)
                 {
-                    if(SysConfig.GetInstance().G_SalesStatusEnum != SalesStatusEnum.ShangJia)
+                    if(SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.BaoLiu)
                     {
                         objSalesH.salesType = "S";
                     }

@@ -467,7 +467,7 @@ namespace ElraVik
                             //如果有扫条码发起支付
                             if (fkmCode != null && !string.IsNullOrEmpty(fkmCode))
                             {
-                                frm.PayType = ComEnumType.YdPayType.WxPay; 
+                                frm.PayType = ComEnumType.YdPayType.WechatPay; 
                                 if (boolToch)
                                     txtKeyword1.Text = string.Empty;
                                 else
