@@ -32,6 +32,9 @@ namespace ElraVik
         /// </summary>
         private readonly List<BarCodeSetData> lstBar = new List<BarCodeSetData>();
 
+        private Label lblIP;
+        private Label lblName;
+        private Label lblPluType;
         private ListBox lbBar;
         private TextBox txtIP;
         private TextBox txtName;
@@ -51,6 +54,12 @@ namespace ElraVik
         {
             caleType = type;
             InitializeComponent();
+            string[] brands = { "大华", "顶尖", "寺冈", "托利多", "爱宝", "容大", "太航" };
+            int index = (int)caleType;
+            Text = (index >= 0 && index < brands.Length ? brands[index] : "") + "条码秤下载配置";
+            cmbPluType.DataSource = GetPluTypes();
+            cmbPluType.DisplayMember = "value";
+            cmbPluType.ValueMember = "key";
             LoadData();
         }
 
@@ -177,57 +186,150 @@ namespace ElraVik
                 DrasaRiaMessageBox.ShowMsg("保存失败:" + ex.Message, "条码秤设置");
             }
         }
+
+        private void btnCancelClick(object sender, EventArgs e)
+        {
+            Close();
+        }
         #endregion
+
+        #region Windows 窗体设计器生成的代码
 
         private void InitializeComponent()
         {
-            string[] brands = { "大华", "顶尖", "寺冈", "托利多", "爱宝", "容大", "太航" };
-            int index = (int)caleType;
-            Font font = new Font("微软雅黑", 10.5F);
-            Label Lbl(string text, int x, int y)
-            {
-                var lbl = new Label { Text = text, AutoSize = true, Location = new Point(x, y + 3) };
-                Controls.Add(lbl);
-                return lbl;
-            }
-            Button Btn(string text, int x, int y, EventHandler click)
-            {
-                var btn = new Button { Text = text, Location = new Point(x, y), Size = new Size(100, 32) };
-                btn.Click += click;
-                Controls.Add(btn);
-                return btn;
-            }
+            this.lblIP = new System.Windows.Forms.Label();
+            this.lblName = new System.Windows.Forms.Label();
+            this.lblPluType = new System.Windows.Forms.Label();
+            this.txtIP = new System.Windows.Forms.TextBox();
+            this.txtName = new System.Windows.Forms.TextBox();
+            this.cmbPluType = new System.Windows.Forms.ComboBox();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnDel = new System.Windows.Forms.Button();
+            this.lbBar = new System.Windows.Forms.ListBox();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lblIP
+            // 
+            this.lblIP.AutoSize = true;
+            this.lblIP.Location = new System.Drawing.Point(20, 23);
+            this.lblIP.Name = "lblIP";
+            this.lblIP.TabIndex = 0;
+            this.lblIP.Text = "条码秤IP";
+            // 
+            // lblName
+            // 
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new System.Drawing.Point(290, 23);
+            this.lblName.Name = "lblName";
+            this.lblName.TabIndex = 1;
+            this.lblName.Text = "名称";
+            // 
+            // lblPluType
+            // 
+            this.lblPluType.AutoSize = true;
+            this.lblPluType.Location = new System.Drawing.Point(20, 63);
+            this.lblPluType.Name = "lblPluType";
+            this.lblPluType.TabIndex = 2;
+            this.lblPluType.Text = "PLU类型";
+            // 
+            // txtIP
+            // 
+            this.txtIP.Location = new System.Drawing.Point(110, 20);
+            this.txtIP.MaxLength = 15;
+            this.txtIP.Name = "txtIP";
+            this.txtIP.Size = new System.Drawing.Size(160, 26);
+            this.txtIP.TabIndex = 3;
+            // 
+            // txtName
+            // 
+            this.txtName.Location = new System.Drawing.Point(340, 20);
+            this.txtName.MaxLength = 30;
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(200, 26);
+            this.txtName.TabIndex = 4;
+            // 
+            // cmbPluType
+            // 
+            this.cmbPluType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPluType.Location = new System.Drawing.Point(110, 60);
+            this.cmbPluType.Name = "cmbPluType";
+            this.cmbPluType.Size = new System.Drawing.Size(220, 26);
+            this.cmbPluType.TabIndex = 5;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(340, 58);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(100, 32);
+            this.btnAdd.TabIndex = 6;
+            this.btnAdd.Text = "添加/修改";
+            this.btnAdd.Click += new System.EventHandler(this.btnAddClick);
+            // 
+            // btnDel
+            // 
+            this.btnDel.Location = new System.Drawing.Point(450, 58);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(100, 32);
+            this.btnDel.TabIndex = 7;
+            this.btnDel.Text = "删除";
+            this.btnDel.Click += new System.EventHandler(this.btnDelClick);
+            // 
+            // lbBar
+            // 
+            this.lbBar.IntegralHeight = false;
+            this.lbBar.Location = new System.Drawing.Point(20, 100);
+            this.lbBar.Name = "lbBar";
+            this.lbBar.Size = new System.Drawing.Size(520, 230);
+            this.lbBar.TabIndex = 8;
+            this.lbBar.SelectedIndexChanged += new System.EventHandler(this.lbBarSelectedIndexChanged);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(330, 350);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(100, 32);
+            this.btnSave.TabIndex = 9;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new System.EventHandler(this.btnSaveClick);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(440, 350);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(100, 32);
+            this.btnCancel.TabIndex = 10;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancelClick);
+            // 
+            // FrmBarCcSet
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(560, 400);
+            this.Controls.Add(this.lblIP);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.lblPluType);
+            this.Controls.Add(this.txtIP);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.cmbPluType);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnDel);
+            this.Controls.Add(this.lbBar);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnCancel);
+            this.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmBarCcSet";
+            this.Text = "条码秤下载配置";
+            this.ResumeLayout(false);
+            this.PerformLayout();
 
-            SuspendLayout();
-            Font = font;
-            Text = (index >= 0 && index < brands.Length ? brands[index] : "") + "条码秤下载配置";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            BackColor = Color.White;
-            ClientSize = new Size(560, 400);
-
-            Lbl("条码秤IP", 20, 20);
-            txtIP = new TextBox { Location = new Point(110, 20), Size = new Size(160, 26), MaxLength = 15 };
-            Lbl("名称", 290, 20);
-            txtName = new TextBox { Location = new Point(340, 20), Size = new Size(200, 26), MaxLength = 30 };
-            Lbl("PLU类型", 20, 60);
-            cmbPluType = new ComboBox { Location = new Point(110, 60), Size = new Size(220, 26), DropDownStyle = ComboBoxStyle.DropDownList };
-            Controls.AddRange(new Control[] { txtIP, txtName, cmbPluType });
-            btnAdd = Btn("添加/修改", 340, 58, btnAddClick);
-            btnDel = Btn("删除", 450, 58, btnDelClick);
-            lbBar = new ListBox { Location = new Point(20, 100), Size = new Size(520, 230), IntegralHeight = false };
-            lbBar.SelectedIndexChanged += lbBarSelectedIndexChanged;
-            Controls.Add(lbBar);
-            btnSave = Btn("保存", 330, 350, btnSaveClick);
-            btnCancel = Btn("取消", 440, 350, (s, e) => Close());
-            CancelButton = btnCancel;
-
-            cmbPluType.DataSource = GetPluTypes();
-            cmbPluType.DisplayMember = "value";
-            cmbPluType.ValueMember = "key";
-            ResumeLayout(false);
-            PerformLayout();
         }
+
+        #endregion
     }
 }

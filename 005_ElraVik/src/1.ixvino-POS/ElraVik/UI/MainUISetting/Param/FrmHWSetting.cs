@@ -17,13 +17,24 @@ namespace ElraVik
     /// </summary>
     public class FrmHWSetting : Form
     {
+        private Label lblCashBoxTitle;
+        private Label lblCashBox;
         private UCLFSelector ucCashBox;
+        private Label lblCashBoxInst;
         private ComboBox cmbCashBoxInst;
+        private Label lblCashBoxType;
         private ComboBox cmbCashBoxType;
+        private Label lblCustScreenTitle;
+        private Label lblCustScreen;
         private UCLFSelector ucCustScreen;
+        private Label lblCustScreenPort;
         private ComboBox cmbCustScreenPort;
+        private Label lblCustScreenBaudRate;
         private ComboBox cmbCustScreenBaudRate;
+        private Label lblPrintTitle;
+        private Label lblSalesPrint;
         private UCLFSelector ucSalesPrint;
+        private Label lblHandOverPrint;
         private UCLFSelector ucHandOverPrint;
         private TButton btnSave;
 
@@ -110,64 +121,236 @@ namespace ElraVik
             }
         }
 
+        #region Windows 窗体设计器生成的代码
+
         private void InitializeComponent()
         {
-            Font font = new Font("微软雅黑", 12F);
-            Label Lbl(string text, int x, int y, bool title = false)
-            {
-                var lbl = new Label { Text = text, AutoSize = true, Location = new Point(x, y + 2) };
-                if (title) lbl.Font = new Font("微软雅黑", 15.75F, FontStyle.Bold);
-                Controls.Add(lbl);
-                return lbl;
-            }
-            UCLFSelector Sel(int x, int y)
-            {
-                var sel = new UCLFSelector { Location = new Point(x, y), Size = new Size(60, 28), SelectType = SelectType.RowType, BackColor = Color.Transparent };
-                Controls.Add(sel);
-                return sel;
-            }
-            ComboBox Cmb(int x, int y, ComboBoxStyle style)
-            {
-                var cmb = new ComboBox { Location = new Point(x, y), Size = new Size(200, 29), DropDownStyle = style };
-                Controls.Add(cmb);
-                return cmb;
-            }
+            this.lblCashBoxTitle = new System.Windows.Forms.Label();
+            this.lblCashBox = new System.Windows.Forms.Label();
+            this.ucCashBox = new DrasaRia.TControl.UCLFSelector();
+            this.lblCashBoxInst = new System.Windows.Forms.Label();
+            this.cmbCashBoxInst = new System.Windows.Forms.ComboBox();
+            this.lblCashBoxType = new System.Windows.Forms.Label();
+            this.cmbCashBoxType = new System.Windows.Forms.ComboBox();
+            this.lblCustScreenTitle = new System.Windows.Forms.Label();
+            this.lblCustScreen = new System.Windows.Forms.Label();
+            this.ucCustScreen = new DrasaRia.TControl.UCLFSelector();
+            this.lblCustScreenPort = new System.Windows.Forms.Label();
+            this.cmbCustScreenPort = new System.Windows.Forms.ComboBox();
+            this.lblCustScreenBaudRate = new System.Windows.Forms.Label();
+            this.cmbCustScreenBaudRate = new System.Windows.Forms.ComboBox();
+            this.lblPrintTitle = new System.Windows.Forms.Label();
+            this.lblSalesPrint = new System.Windows.Forms.Label();
+            this.ucSalesPrint = new DrasaRia.TControl.UCLFSelector();
+            this.lblHandOverPrint = new System.Windows.Forms.Label();
+            this.ucHandOverPrint = new DrasaRia.TControl.UCLFSelector();
+            this.btnSave = new DrasaRia.TControl.TButton();
+            this.SuspendLayout();
+            // 
+            // lblCashBoxTitle
+            // 
+            this.lblCashBoxTitle.AutoSize = true;
+            this.lblCashBoxTitle.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Bold);
+            this.lblCashBoxTitle.Location = new System.Drawing.Point(20, 12);
+            this.lblCashBoxTitle.Name = "lblCashBoxTitle";
+            this.lblCashBoxTitle.TabIndex = 0;
+            this.lblCashBoxTitle.Text = "钱箱";
+            // 
+            // lblCashBox
+            // 
+            this.lblCashBox.AutoSize = true;
+            this.lblCashBox.Location = new System.Drawing.Point(40, 62);
+            this.lblCashBox.Name = "lblCashBox";
+            this.lblCashBox.TabIndex = 1;
+            this.lblCashBox.Text = "启用钱箱";
+            // 
+            // ucCashBox
+            // 
+            this.ucCashBox.BackColor = System.Drawing.Color.Transparent;
+            this.ucCashBox.Location = new System.Drawing.Point(200, 58);
+            this.ucCashBox.Name = "ucCashBox";
+            this.ucCashBox.SelectType = DrasaRia.TControl.SelectType.RowType;
+            this.ucCashBox.Size = new System.Drawing.Size(60, 28);
+            this.ucCashBox.TabIndex = 2;
+            // 
+            // lblCashBoxInst
+            // 
+            this.lblCashBoxInst.AutoSize = true;
+            this.lblCashBoxInst.Location = new System.Drawing.Point(40, 107);
+            this.lblCashBoxInst.Name = "lblCashBoxInst";
+            this.lblCashBoxInst.TabIndex = 3;
+            this.lblCashBoxInst.Text = "钱箱打开方式";
+            // 
+            // cmbCashBoxInst
+            // 
+            this.cmbCashBoxInst.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCashBoxInst.Location = new System.Drawing.Point(200, 103);
+            this.cmbCashBoxInst.Name = "cmbCashBoxInst";
+            this.cmbCashBoxInst.Size = new System.Drawing.Size(200, 29);
+            this.cmbCashBoxInst.TabIndex = 4;
+            // 
+            // lblCashBoxType
+            // 
+            this.lblCashBoxType.AutoSize = true;
+            this.lblCashBoxType.Location = new System.Drawing.Point(40, 152);
+            this.lblCashBoxType.Name = "lblCashBoxType";
+            this.lblCashBoxType.TabIndex = 5;
+            this.lblCashBoxType.Text = "钱箱端口";
+            // 
+            // cmbCashBoxType
+            // 
+            this.cmbCashBoxType.Location = new System.Drawing.Point(200, 148);
+            this.cmbCashBoxType.Name = "cmbCashBoxType";
+            this.cmbCashBoxType.Size = new System.Drawing.Size(200, 29);
+            this.cmbCashBoxType.TabIndex = 6;
+            // 
+            // lblCustScreenTitle
+            // 
+            this.lblCustScreenTitle.AutoSize = true;
+            this.lblCustScreenTitle.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Bold);
+            this.lblCustScreenTitle.Location = new System.Drawing.Point(20, 202);
+            this.lblCustScreenTitle.Name = "lblCustScreenTitle";
+            this.lblCustScreenTitle.TabIndex = 7;
+            this.lblCustScreenTitle.Text = "客显";
+            // 
+            // lblCustScreen
+            // 
+            this.lblCustScreen.AutoSize = true;
+            this.lblCustScreen.Location = new System.Drawing.Point(40, 252);
+            this.lblCustScreen.Name = "lblCustScreen";
+            this.lblCustScreen.TabIndex = 8;
+            this.lblCustScreen.Text = "启用客显";
+            // 
+            // ucCustScreen
+            // 
+            this.ucCustScreen.BackColor = System.Drawing.Color.Transparent;
+            this.ucCustScreen.Location = new System.Drawing.Point(200, 248);
+            this.ucCustScreen.Name = "ucCustScreen";
+            this.ucCustScreen.SelectType = DrasaRia.TControl.SelectType.RowType;
+            this.ucCustScreen.Size = new System.Drawing.Size(60, 28);
+            this.ucCustScreen.TabIndex = 9;
+            // 
+            // lblCustScreenPort
+            // 
+            this.lblCustScreenPort.AutoSize = true;
+            this.lblCustScreenPort.Location = new System.Drawing.Point(40, 297);
+            this.lblCustScreenPort.Name = "lblCustScreenPort";
+            this.lblCustScreenPort.TabIndex = 10;
+            this.lblCustScreenPort.Text = "客显端口";
+            // 
+            // cmbCustScreenPort
+            // 
+            this.cmbCustScreenPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCustScreenPort.Location = new System.Drawing.Point(200, 293);
+            this.cmbCustScreenPort.Name = "cmbCustScreenPort";
+            this.cmbCustScreenPort.Size = new System.Drawing.Size(200, 29);
+            this.cmbCustScreenPort.TabIndex = 11;
+            // 
+            // lblCustScreenBaudRate
+            // 
+            this.lblCustScreenBaudRate.AutoSize = true;
+            this.lblCustScreenBaudRate.Location = new System.Drawing.Point(40, 342);
+            this.lblCustScreenBaudRate.Name = "lblCustScreenBaudRate";
+            this.lblCustScreenBaudRate.TabIndex = 12;
+            this.lblCustScreenBaudRate.Text = "客显波特率";
+            // 
+            // cmbCustScreenBaudRate
+            // 
+            this.cmbCustScreenBaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCustScreenBaudRate.Location = new System.Drawing.Point(200, 338);
+            this.cmbCustScreenBaudRate.Name = "cmbCustScreenBaudRate";
+            this.cmbCustScreenBaudRate.Size = new System.Drawing.Size(200, 29);
+            this.cmbCustScreenBaudRate.TabIndex = 13;
+            // 
+            // lblPrintTitle
+            // 
+            this.lblPrintTitle.AutoSize = true;
+            this.lblPrintTitle.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Bold);
+            this.lblPrintTitle.Location = new System.Drawing.Point(20, 392);
+            this.lblPrintTitle.Name = "lblPrintTitle";
+            this.lblPrintTitle.TabIndex = 14;
+            this.lblPrintTitle.Text = "打印";
+            // 
+            // lblSalesPrint
+            // 
+            this.lblSalesPrint.AutoSize = true;
+            this.lblSalesPrint.Location = new System.Drawing.Point(40, 442);
+            this.lblSalesPrint.Name = "lblSalesPrint";
+            this.lblSalesPrint.TabIndex = 15;
+            this.lblSalesPrint.Text = "结账打印小票";
+            // 
+            // ucSalesPrint
+            // 
+            this.ucSalesPrint.BackColor = System.Drawing.Color.Transparent;
+            this.ucSalesPrint.Location = new System.Drawing.Point(200, 438);
+            this.ucSalesPrint.Name = "ucSalesPrint";
+            this.ucSalesPrint.SelectType = DrasaRia.TControl.SelectType.RowType;
+            this.ucSalesPrint.Size = new System.Drawing.Size(60, 28);
+            this.ucSalesPrint.TabIndex = 16;
+            // 
+            // lblHandOverPrint
+            // 
+            this.lblHandOverPrint.AutoSize = true;
+            this.lblHandOverPrint.Location = new System.Drawing.Point(40, 487);
+            this.lblHandOverPrint.Name = "lblHandOverPrint";
+            this.lblHandOverPrint.TabIndex = 17;
+            this.lblHandOverPrint.Text = "交班打印交班单";
+            // 
+            // ucHandOverPrint
+            // 
+            this.ucHandOverPrint.BackColor = System.Drawing.Color.Transparent;
+            this.ucHandOverPrint.Location = new System.Drawing.Point(200, 483);
+            this.ucHandOverPrint.Name = "ucHandOverPrint";
+            this.ucHandOverPrint.SelectType = DrasaRia.TControl.SelectType.RowType;
+            this.ucHandOverPrint.Size = new System.Drawing.Size(60, 28);
+            this.ucHandOverPrint.TabIndex = 18;
+            // 
+            // btnSave
+            // 
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(70)))), ((int)(((byte)(141)))));
+            this.btnSave.FlatAppearance.BorderSize = 0;
+            this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSave.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Bold);
+            this.btnSave.ForeColor = System.Drawing.Color.White;
+            this.btnSave.Location = new System.Drawing.Point(200, 545);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(228, 42);
+            this.btnSave.TabIndex = 19;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new System.EventHandler(this.BtnSaveClick);
+            // 
+            // FrmHWSetting
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1000, 620);
+            this.Controls.Add(this.lblCashBoxTitle);
+            this.Controls.Add(this.lblCashBox);
+            this.Controls.Add(this.ucCashBox);
+            this.Controls.Add(this.lblCashBoxInst);
+            this.Controls.Add(this.cmbCashBoxInst);
+            this.Controls.Add(this.lblCashBoxType);
+            this.Controls.Add(this.cmbCashBoxType);
+            this.Controls.Add(this.lblCustScreenTitle);
+            this.Controls.Add(this.lblCustScreen);
+            this.Controls.Add(this.ucCustScreen);
+            this.Controls.Add(this.lblCustScreenPort);
+            this.Controls.Add(this.cmbCustScreenPort);
+            this.Controls.Add(this.lblCustScreenBaudRate);
+            this.Controls.Add(this.cmbCustScreenBaudRate);
+            this.Controls.Add(this.lblPrintTitle);
+            this.Controls.Add(this.lblSalesPrint);
+            this.Controls.Add(this.ucSalesPrint);
+            this.Controls.Add(this.lblHandOverPrint);
+            this.Controls.Add(this.ucHandOverPrint);
+            this.Controls.Add(this.btnSave);
+            this.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.Name = "FrmHWSetting";
+            this.Text = "硬件设置";
+            this.ResumeLayout(false);
+            this.PerformLayout();
 
-            SuspendLayout();
-            Font = font;
-            BackColor = Color.White;
-            ClientSize = new Size(1000, 620);
-            Name = "FrmHWSetting";
-            Text = "硬件设置";
-
-            Lbl("钱箱", 20, 10, true);
-            Lbl("启用钱箱", 40, 60);
-            ucCashBox = Sel(200, 58);
-            Lbl("钱箱打开方式", 40, 105);
-            cmbCashBoxInst = Cmb(200, 103, ComboBoxStyle.DropDownList);
-            Lbl("钱箱端口", 40, 150);
-            cmbCashBoxType = Cmb(200, 148, ComboBoxStyle.DropDown);
-
-            Lbl("客显", 20, 200, true);
-            Lbl("启用客显", 40, 250);
-            ucCustScreen = Sel(200, 248);
-            Lbl("客显端口", 40, 295);
-            cmbCustScreenPort = Cmb(200, 293, ComboBoxStyle.DropDownList);
-            Lbl("客显波特率", 40, 340);
-            cmbCustScreenBaudRate = Cmb(200, 338, ComboBoxStyle.DropDownList);
-
-            Lbl("打印", 20, 390, true);
-            Lbl("结账打印小票", 40, 440);
-            ucSalesPrint = Sel(200, 438);
-            Lbl("交班打印交班单", 40, 485);
-            ucHandOverPrint = Sel(200, 483);
-
-            btnSave = new TButton { Text = "保存", Location = new Point(200, 545), Size = new Size(228, 42), FlatStyle = FlatStyle.Flat, ForeColor = Color.White, BackColor = Color.FromArgb(96, 70, 141), Font = new Font("黑体", 12F, FontStyle.Bold) };
-            btnSave.FlatAppearance.BorderSize = 0;
-            btnSave.Click += BtnSaveClick;
-            Controls.Add(btnSave);
-            ResumeLayout(false);
-            PerformLayout();
         }
+
+        #endregion
     }
 }

@@ -17,6 +17,8 @@ namespace ElraVik
         /// </summary>
         private static readonly Color DefaultColor = Color.FromArgb(96, 70, 141);
 
+        private Label lblTitle;
+        private Label lblColor;
         private Panel palColor;
         private TButton btnColor;
         private TButton btnDefault;
@@ -40,6 +42,11 @@ namespace ElraVik
             }
         }
 
+        private void BtnDefaultClick(object sender, EventArgs e)
+        {
+            palColor.BackColor = DefaultColor;
+        }
+
         private void BtnSaveClick(object sender, EventArgs e)
         {
             Color color = palColor.BackColor;
@@ -54,32 +61,103 @@ namespace ElraVik
             DrasaRiaMessageBox.ShowMsg("保存成功.", "界面设置");
         }
 
+        #region Windows 窗体设计器生成的代码
+
         private void InitializeComponent()
         {
-            TButton Btn(string text, int x, int y, EventHandler click)
-            {
-                var btn = new TButton { Text = text, Location = new Point(x, y), Size = new Size(160, 42), FlatStyle = FlatStyle.Flat, ForeColor = Color.White, BackColor = DefaultColor, Font = new Font("黑体", 12F, FontStyle.Bold) };
-                btn.FlatAppearance.BorderSize = 0;
-                btn.Click += click;
-                Controls.Add(btn);
-                return btn;
-            }
+            this.lblTitle = new System.Windows.Forms.Label();
+            this.lblColor = new System.Windows.Forms.Label();
+            this.palColor = new System.Windows.Forms.Panel();
+            this.btnColor = new DrasaRia.TControl.TButton();
+            this.btnDefault = new DrasaRia.TControl.TButton();
+            this.btnSave = new DrasaRia.TControl.TButton();
+            this.SuspendLayout();
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Bold);
+            this.lblTitle.Location = new System.Drawing.Point(20, 12);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.TabIndex = 0;
+            this.lblTitle.Text = "界面设置";
+            // 
+            // lblColor
+            // 
+            this.lblColor.AutoSize = true;
+            this.lblColor.Location = new System.Drawing.Point(40, 72);
+            this.lblColor.Name = "lblColor";
+            this.lblColor.TabIndex = 1;
+            this.lblColor.Text = "主界面背景颜色";
+            // 
+            // palColor
+            // 
+            this.palColor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.palColor.Location = new System.Drawing.Point(200, 60);
+            this.palColor.Name = "palColor";
+            this.palColor.Size = new System.Drawing.Size(120, 48);
+            this.palColor.TabIndex = 2;
+            // 
+            // btnColor
+            // 
+            this.btnColor.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(70)))), ((int)(((byte)(141)))));
+            this.btnColor.FlatAppearance.BorderSize = 0;
+            this.btnColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnColor.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Bold);
+            this.btnColor.ForeColor = System.Drawing.Color.White;
+            this.btnColor.Location = new System.Drawing.Point(340, 63);
+            this.btnColor.Name = "btnColor";
+            this.btnColor.Size = new System.Drawing.Size(160, 42);
+            this.btnColor.TabIndex = 3;
+            this.btnColor.Text = "选择颜色";
+            this.btnColor.Click += new System.EventHandler(this.BtnColorClick);
+            // 
+            // btnDefault
+            // 
+            this.btnDefault.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(70)))), ((int)(((byte)(141)))));
+            this.btnDefault.FlatAppearance.BorderSize = 0;
+            this.btnDefault.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDefault.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Bold);
+            this.btnDefault.ForeColor = System.Drawing.Color.White;
+            this.btnDefault.Location = new System.Drawing.Point(520, 63);
+            this.btnDefault.Name = "btnDefault";
+            this.btnDefault.Size = new System.Drawing.Size(160, 42);
+            this.btnDefault.TabIndex = 4;
+            this.btnDefault.Text = "恢复默认";
+            this.btnDefault.Click += new System.EventHandler(this.BtnDefaultClick);
+            // 
+            // btnSave
+            // 
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(70)))), ((int)(((byte)(141)))));
+            this.btnSave.FlatAppearance.BorderSize = 0;
+            this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSave.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Bold);
+            this.btnSave.ForeColor = System.Drawing.Color.White;
+            this.btnSave.Location = new System.Drawing.Point(200, 140);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(160, 42);
+            this.btnSave.TabIndex = 5;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new System.EventHandler(this.BtnSaveClick);
+            // 
+            // FrmMainUISetting
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1000, 620);
+            this.Controls.Add(this.lblTitle);
+            this.Controls.Add(this.lblColor);
+            this.Controls.Add(this.palColor);
+            this.Controls.Add(this.btnColor);
+            this.Controls.Add(this.btnDefault);
+            this.Controls.Add(this.btnSave);
+            this.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.Name = "FrmMainUISetting";
+            this.Text = "界面设置";
+            this.ResumeLayout(false);
+            this.PerformLayout();
 
-            SuspendLayout();
-            Font = new Font("微软雅黑", 12F);
-            BackColor = Color.White;
-            ClientSize = new Size(1000, 620);
-            Name = "FrmMainUISetting";
-            Text = "界面设置";
-            Controls.Add(new Label { Text = "界面设置", AutoSize = true, Location = new Point(20, 12), Font = new Font("微软雅黑", 15.75F, FontStyle.Bold) });
-            Controls.Add(new Label { Text = "主界面背景颜色", AutoSize = true, Location = new Point(40, 72) });
-            palColor = new Panel { Location = new Point(200, 60), Size = new Size(120, 48), BorderStyle = BorderStyle.FixedSingle };
-            Controls.Add(palColor);
-            btnColor = Btn("选择颜色", 340, 63, BtnColorClick);
-            btnDefault = Btn("恢复默认", 520, 63, (s, e) => palColor.BackColor = DefaultColor);
-            btnSave = Btn("保存", 200, 140, BtnSaveClick);
-            ResumeLayout(false);
-            PerformLayout();
         }
+
+        #endregion
     }
 }
