@@ -1,6 +1,7 @@
 // Stand-in for the DrasaRia cloud back office (login/token, store list, till registration, ping,
 // master-data download, sales/hand-over/parameter upload, WebSocket heartbeat) that ElraVik's DrasaRia.API talks to.
-// Loopback only; its data are JSON files (one per table) in a data folder, copied from seed.json on first start.
+// Loopback only; its data are JSON files (one per table) in a data folder, copied from seed.json on first start; a file
+// edited while it runs is read again before the next answer.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +28,8 @@ namespace CloudStandIn
         readonly object sync = new object();
         readonly Dictionary<string, List<JObject>> tables = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, JObject> tokens = new Dictionary<string, JObject>();
+        /// <summary>每个表文件读取(或写入)时的修改时间</summary>
+        readonly Dictionary<string, DateTime> readTimes = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
         HttpListener listener;
         WebSocketServer wsServer;
         DateTime lastStamp = DateTime.MinValue;
@@ -43,8 +46,30 @@ namespace CloudStandIn
                 foreach (var p in JObject.Parse(File.ReadAllText(seedFile)).Properties())
                     File.WriteAllText(Path.Combine(dataDir, p.Name + ".json"), p.Value.ToString(Formatting.Indented));
             }
+            ReloadChanged();
+        }
+
+        /// <summary>重读读取后被改过的表文件(云后台改资料):改过或新增的行盖上新的时间戳,增量下载随之带下</summary>
+        void ReloadChanged()
+        {
             foreach (string f in Directory.GetFiles(dataDir, "*.json"))
-                tables[Path.GetFileNameWithoutExtension(f)] = JArray.Parse(File.ReadAllText(f)).Cast<JObject>().ToList();
+            {
+                string name = Path.GetFileNameWithoutExtension(f);
+                if (readTimes.TryGetValue(name, out DateTime read) && read == File.GetLastWriteTimeUtc(f))
+                    continue;
+                readTimes[name] = File.GetLastWriteTimeUtc(f);
+                List<JObject> rows = JArray.Parse(File.ReadAllText(f)).Cast<JObject>().ToList();
+                if (tables.TryGetValue(name, out List<JObject> old))
+                {
+                    var unchanged = new HashSet<string>(old.Select(r => r.ToString(Formatting.None)));
+                    List<JObject> changed = rows.Where(r => !unchanged.Contains(r.ToString(Formatting.None))).ToList();
+                    changed.ForEach(r => r["sysUpdateTime"] = NextStamp());
+                    tables[name] = rows;
+                    if (changed.Any()) Save(name);
+                }
+                else
+                    tables[name] = rows;
+            }
         }
 
         public string BaseUrl => $"http://127.0.0.1:{port}";
@@ -94,7 +119,11 @@ namespace CloudStandIn
             try
             {
                 string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                lock (sync) reply = Handle(ctx.Request, body, ref status);
+                lock (sync)
+                {
+                    ReloadChanged();
+                    reply = Handle(ctx.Request, body, ref status);
+                }
             }
             catch (Exception ex)
             {
@@ -258,8 +287,9 @@ namespace CloudStandIn
 
         void Save(string table)
         {
-            string name = tables.Keys.First(k => string.Equals(k, table, StringComparison.OrdinalIgnoreCase));
-            File.WriteAllText(Path.Combine(dataDir, name + ".json"), new JArray(tables[name]).ToString(Formatting.Indented));
+            string name = tables.Keys.First(k => string.Equals(k, table, StringComparison.OrdinalIgnoreCase)), file = Path.Combine(dataDir, name + ".json");
+            File.WriteAllText(file, new JArray(tables[name]).ToString(Formatting.Indented));
+            readTimes[name] = File.GetLastWriteTimeUtc(file);
         }
 
         /// <summary>单调递增的更新时间(精确到毫秒)</summary>

@@ -1,18 +1,23 @@
 // Stand-in for the payment aggregators' gateways (扫呗 SaoBei "SB", 随行付 SuiXingFu "SXF") that DrasaRia.Pay calls:
-// barcode pay (/pay; pays a code of the form Utils.checkIsMobilePayCode accepts), order query (/query) and refund (/refund), JSON in and out, on 127.0.0.1 only.
+// barcode pay (/pay; pays a WeChat or Alipay pay code by the gateway's own rule), order query (/query) and refund (/refund), JSON in and out, on 127.0.0.1 only.
+// Every request must carry the MD5 sign made with the merchant's sign key (sorted k=v&...&key=signKey, upper case), else SIGN_ERROR.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
-using DrasaRia.Common;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 
 namespace PayGatewayStandIn
 {
     public class PayGateway
     {
+        /// <summary>the sign key of the cloud seed's pay configuration row (wp_compcode_store_payconfig)</summary>
+        public const string DefaultSignKey = "sbsignkey0001";
+
         class PayOrder
         {
             public string MchId, OutTradeNo, AuthCode, TransactionId, PayChannel;
@@ -23,12 +28,14 @@ namespace PayGatewayStandIn
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, PayOrder> orders = new Dictionary<string, PayOrder>();
         private readonly HashSet<string> refundNos = new HashSet<string>();
+        private readonly string signKey;
         private long seq;
         public int Port { get; private set; }
 
-        public PayGateway(int port)
+        public PayGateway(int port, string signKey = DefaultSignKey)
         {
             Port = port;
+            this.signKey = signKey;
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
         }
 
@@ -67,6 +74,8 @@ namespace PayGatewayStandIn
 
         private Dictionary<string, string> Handle(string path, Dictionary<string, string> req)
         {
+            if (!string.Equals(Get(req, "sign"), Sign(req), StringComparison.OrdinalIgnoreCase))
+                return Result(false, "SIGN_ERROR", "签名错误");
             string mchId = Get(req, "mch_id");
             if (mchId == "" || Get(req, "out_trade_no") == "" && path != "refund")
                 return Result(false, "PARAM_ERROR", "缺少商户号或商户订单号");
@@ -82,7 +91,7 @@ namespace PayGatewayStandIn
                         return Result(false, "ORDERPAID", "订单已支付");
                     order = new PayOrder { MchId = mchId, OutTradeNo = Get(req, "out_trade_no"), AuthCode = Get(req, "auth_code"), TotalFee = fee };
                     orders[key] = order;
-                    if (!Utils.checkIsMobilePayCode(order.AuthCode))
+                    if (!IsPayCode(order.AuthCode))
                         return Result(false, "AUTH_CODE_INVALID", "付款码无效,请重新扫码");
                     order.Paid = true;
                     order.PayChannel = order.AuthCode.StartsWith("1") ? "WXPAY" : "ALIPAY";
@@ -112,6 +121,19 @@ namespace PayGatewayStandIn
                     return ok;
             }
             return new Dictionary<string, string> { { "return_code", "FAIL" }, { "return_msg", "未知接口:" + path } };
+        }
+
+        /// <summary>微信付款码 10-15 开头 18 位, 支付宝 25-30 开头 16-24 位</summary>
+        private static bool IsPayCode(string code)
+        {
+            return Regex.IsMatch(code, @"^1[0-5]\d{16}$") || Regex.IsMatch(code, @"^(2[5-9]|30)\d{14,22}$");
+        }
+
+        private string Sign(Dictionary<string, string> req)
+        {
+            string text = string.Join("&", req.Where(p => !string.IsNullOrEmpty(p.Value) && p.Key != "sign").OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + "=" + p.Value)) + "&key=" + signKey;
+            using (MD5 md5 = MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("X2")));
         }
 
         private static string Get(Dictionary<string, string> req, string key)
