@@ -30,6 +30,8 @@ namespace DrasaRia.Tests
         private readonly string cloudDir = Path.Combine(Path.GetTempPath(), "till-cloud-" + Guid.NewGuid().ToString("N"));
         private readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly Timer timer = new Timer { Interval = 50 };
+        private Form unanswered;
+        private DateTime unansweredSince;
         public readonly CloudServer Cloud;
         public readonly PayGateway Gateway;
         /// <summary>the main window Login opens, with MainSales embedded</summary>
@@ -139,6 +141,14 @@ namespace DrasaRia.Tests
                 Messages.Add(top.Controls.OfType<Label>().First().Text);
                 top.DialogResult = ((Button)top.AcceptButton).DialogResult;
             }
+            // a dialog nobody answers (say a payment the gateway refused) is cancelled after 30 s: the test fails instead of hanging
+            else if (top != unanswered)
+            {
+                unanswered = top;
+                unansweredSince = DateTime.Now;
+            }
+            else if (DateTime.Now - unansweredSince > TimeSpan.FromSeconds(30))
+                top.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>waits (pumping messages) until the condition holds</summary>
