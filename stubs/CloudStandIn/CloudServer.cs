@@ -55,20 +55,19 @@ namespace CloudStandIn
             foreach (string f in Directory.GetFiles(dataDir, "*.json"))
             {
                 string name = Path.GetFileNameWithoutExtension(f);
-                if (readTimes.TryGetValue(name, out DateTime read) && read == File.GetLastWriteTimeUtc(f))
+                DateTime written = File.GetLastWriteTimeUtc(f);
+                if (readTimes.TryGetValue(name, out DateTime read) && read == written)
                     continue;
-                readTimes[name] = File.GetLastWriteTimeUtc(f);
+                readTimes[name] = written;
                 List<JObject> rows = JArray.Parse(File.ReadAllText(f)).Cast<JObject>().ToList();
-                if (tables.TryGetValue(name, out List<JObject> old))
-                {
-                    var unchanged = new HashSet<string>(old.Select(r => r.ToString(Formatting.None)));
-                    List<JObject> changed = rows.Where(r => !unchanged.Contains(r.ToString(Formatting.None))).ToList();
-                    changed.ForEach(r => r["sysUpdateTime"] = NextStamp());
-                    tables[name] = rows;
-                    if (changed.Any()) Save(name);
-                }
-                else
-                    tables[name] = rows;
+                bool reread = tables.TryGetValue(name, out List<JObject> old);
+                tables[name] = rows;
+                if (!reread)
+                    continue;
+                var unchanged = new HashSet<string>(old.Select(r => r.ToString(Formatting.None)));
+                List<JObject> changed = rows.Where(r => !unchanged.Contains(r.ToString(Formatting.None))).ToList();
+                changed.ForEach(r => r["sysUpdateTime"] = NextStamp());
+                if (changed.Any()) Save(name);
             }
         }
 
