@@ -153,7 +153,11 @@ namespace DrasaRia.DataBLL.Sales
             Drasaria.DataModel.Sales.SalesHMaster salesModel = new Drasaria.DataModel.Sales.SalesHMaster();
             List<Drasaria.DataModel.Sales.SalesDetailMaster> list = new List<Drasaria.DataModel.Sales.SalesDetailMaster>();
             salesModel = GetModelBySales(strSalesNo);
-            list = SalesDetailBLL.GetInstance().GetModelBySalesDetails(strSalesNo);
+            if (salesModel == null)
+            {
+                return null;
+            }
+            list = SalesDetailBLL.GetInstance().GetModelBySalesDetails(strSalesNo) ?? new List<Drasaria.DataModel.Sales.SalesDetailMaster>();
             list.ForEach(p => p.itemName = ((p.freeQty ?? 0M) > 0) ? p.itemName + "(赠)" : p.itemName);
             salesModel.lstSalesDetail = list;
             return salesModel;
