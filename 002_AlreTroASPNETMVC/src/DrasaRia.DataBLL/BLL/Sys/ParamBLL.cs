@@ -385,7 +385,7 @@ namespace DrasaRia.DataBLL.Sys
 
                 }
 
-                if (string.Compare(para.ParamKey, "OverstepRemind", true) == 0)
+                if (string.Compare(para.ParamKey, "LSOverstepRemind", true) == 0)
                 {
                     model.OverstepRemind = string.IsNullOrEmpty(para.ParamValue) ? "100" : para.ParamValue;
 
@@ -405,12 +405,12 @@ namespace DrasaRia.DataBLL.Sys
                 {
                     model.PriceNumber = string.IsNullOrEmpty(para.ParamValue) ? 2 : ConvertData.GetIntValue(para.ParamValue.ToString());
                 }
-                if (string.Compare(para.ParamKey, "HOAllowSuspend", true) == 0)
+                if (string.Compare(para.ParamKey, "LSHOAllowSuspend", true) == 0)
                 {
                     model.HOAllowSuspend = string.IsNullOrEmpty(para.ParamValue) ? false : para.ParamValue.Equals("1") ? true : false;
                 }
                 //LSNeStockAllowSales
-                if (string.Compare(para.ParamKey, "NeStockAllowSales", true) == 0)
+                if (string.Compare(para.ParamKey, "LSNeStockAllowSales", true) == 0)
                 {
                     model.NeStockAllowSales = string.IsNullOrEmpty(para.ParamValue) ? true : para.ParamValue.Equals("1") ? true : false;
                 }
@@ -490,7 +490,7 @@ namespace DrasaRia.DataBLL.Sys
                 }
 
 
-                if (string.Compare(para.ParamKey, "BaseIsReturnBookkeeping", true) == 0)
+                if (string.Compare(para.ParamKey, "LSBaseIsReturnBookkeeping", true) == 0)
                 {
                     model.BaseIsReturnBookkeeping = string.IsNullOrEmpty(para.ParamValue) ? false : para.ParamValue.Equals("1") ? true : false;
                 }
@@ -589,7 +589,7 @@ namespace DrasaRia.DataBLL.Sys
                     //BaseHiddenAmount
                     model.BaseHiddenAmount = string.IsNullOrEmpty(para.ParamValue) ? "0" : para.ParamValue.ToString();
                 }
-                if (string.Compare(para.ParamKey, "BaseIsPriceCustom", true) == 0)
+                if (string.Compare(para.ParamKey, "LSBaseIsPriceCustom", true) == 0)
                 {
 
                     model.BaseIsPriceCustom = string.IsNullOrEmpty(para.ParamValue) ? "0" : para.ParamValue.ToString();
