@@ -183,7 +183,7 @@ namespace GridReport
             }
 
             DataTable dt = new DataTable("tableName");
-            foreach (var item in lstSalesDetail.FirstOrDefault().GetType().GetProperties())
+            foreach (var item in typeof(SalesDetailMaster).GetProperties())
             {
                 dt.Columns.Add(item.Name);
             }
