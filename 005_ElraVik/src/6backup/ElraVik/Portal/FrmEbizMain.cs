@@ -186,6 +186,7 @@ namespace ElraVik {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.Yes) {
                         CommonSales.CloseStartPos();
+                        Close();
                     }
                 }
             } else {
