@@ -14,6 +14,8 @@ namespace ElraVik
         public UCSalesRow()
         {
             InitializeComponent();
+            foreach (Control ctl in this.Controls)
+                ctl.Click += new System.EventHandler(this.label_Click);
         }
 
         public SalesDetailMaster salesItem { get; set; }
