@@ -92,7 +92,7 @@ namespace ElraVik
                             retVal = val;
                         }
                     }
-                    RoundAmt = val - retVal;
+                    RoundAmt = IsMinus ? retVal - val : val - retVal;
                 }
                 else
                 {
@@ -292,6 +292,7 @@ namespace ElraVik
                     this.ucSalesRow.lbloriPrice.Font = new Font("Microsoft JhengHei", FontSize, FontStyle.Bold);
                     this.ucSalesRow.lblUnitName.Font = new Font("Microsoft JhengHei", FontSize, FontStyle.Bold);
                     this.ucSalesRow.lblSpecName.Font = new Font("Microsoft JhengHei", FontSize - 2, FontStyle.Bold);
+                    lastSales.Selected -= new SelectSalesItemEventHandler(this.OnSelected);
                     lastSales.Selected += new SelectSalesItemEventHandler(this.OnSelected);
                     this.CurrentUCSales = lastSales;
                     ScrollControlIntoView(lastSales);
