@@ -188,8 +188,15 @@ namespace ElraVik
             {
                 if (type[0] == 3)
                 {
+                    DateTime deadline = DateTime.Now.AddSeconds(8);
                     while (overFlag)
                     {
+                        if (DateTime.Now > deadline)
+                        {
+                            overFlag = false;
+                            strWeight = "0.000";
+                            break;
+                        }
                         List<string> copyWeights = ObjClone<List<string>>.DeepClone(CommonFormSet.GetInstance().LstWeight);
                         if (copyWeights != null && copyWeights.Count > 0)
                         {
