@@ -474,7 +474,7 @@ namespace ElraVik
             //会员储值卡支付方式
             string vnvd = string.Concat(CbbCustPayType.SelectedValue);
             //收银选择导购员方式
-            string sselect = cmbSelectSalesman.SelectedValue.ToString();
+            string sselect = string.Concat(cmbSelectSalesman.SelectedValue);
             //销售收银员做导购员
             string bcasm = UsBaseCashierAsSalesman.Checked ? "1" : "0";
             //充值收银员做导购员
