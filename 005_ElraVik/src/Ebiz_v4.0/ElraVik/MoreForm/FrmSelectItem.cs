@@ -101,6 +101,7 @@ namespace ElraVik.MoreForm
         void BindRightItem()
         {
             int rightCount = 0;
+            selectedItemSku = new ItemSkuMaster();
             if (ListItem != null)
             {
                 List<ItemSkuMaster> rightItemList = ListItem.Take(20).ToList();
@@ -123,9 +124,9 @@ namespace ElraVik.MoreForm
                                 ucItem.BackgroundImage = picImage;
                                 ucItem.BackColor = Color.Transparent;
                                 ucItem.ForeColor = Color.Black;
-                                ucItem.Selected -= ucItem_Selected;
-                                ucItem.Selected += ucItem_Selected;
                             }
+                            ucItem.Selected -= ucItem_Selected;
+                            ucItem.Selected += ucItem_Selected;
                         }
                     }
                 }
