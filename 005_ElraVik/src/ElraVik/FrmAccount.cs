@@ -232,7 +232,7 @@ namespace ElraVik
                         {
                             foreach (var Step in Steps.FindAll(c => !c.IsExecute))
                             {
-                                strMsg += string.Format(Step.Message + "\r\n");
+                                strMsg += Step.Message + "\r\n";
                             }
                             strMsg += $"失败!";
                         }
