@@ -108,7 +108,7 @@ namespace ElraVik
                     Log.SaveLogByError("读取条码秤配置失败:" + ex.Message);
                 }
             }
-            PluTypeList = new List<BarCodeSetData>(lstBar);
+            PluTypeList = new JsonFile<List<BarCodeSetData>>().GetInstanceByStr(new JsonFile<List<BarCodeSetData>>().GetJsonString(lstBar)) ?? new List<BarCodeSetData>();
             BindList();
         }
 
