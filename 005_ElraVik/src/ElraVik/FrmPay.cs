@@ -597,6 +597,7 @@ namespace ElraVik
         /// <returns></returns>
         public bool SaveSalesData()
         {
+            List<SalesPayMaster> lstSalesPayBak = null;
             try
             {
                 //加载基本信息
@@ -682,6 +683,7 @@ namespace ElraVik
                 //---支付
                 if (lstSalesPay != null)
                 {
+                    lstSalesPayBak = DrasaRia.Common.CommonClone.ObjClone<List<SalesPayMaster>>.DeepClone(lstSalesPay);
                     lstSalesPay.ForEach(p =>
                     {                        
                         p.createBy = objSalesH.createBy;
@@ -806,6 +808,7 @@ namespace ElraVik
                 }
                 else
                 {
+                    if (lstSalesPayBak != null) lstSalesPay = lstSalesPayBak;
                     Log.SaveLogByBusiness("销售失败");
                     DrasaRia.TControl.DrasaRiaMessageBox.ShowMsg("销售失败", "销售");
                     return false;
@@ -813,6 +816,7 @@ namespace ElraVik
             }
             catch (Exception ex)
             {
+                if (lstSalesPayBak != null) lstSalesPay = lstSalesPayBak;
                 Log.SaveLogByBusiness("写入销售单失败:" + ex.Message);
                 return false;
             }
@@ -870,7 +874,7 @@ namespace ElraVik
             if (orderDetail != null)
             {
                 var bagFlag = false;
-                var lastRetailPrice = orderDetail.retailPrice;
+                var lastRetailPrice = orderDetail.retailPrice * orderDetail.salesQty;
                 if (lastRetailPrice < 0)
                 {
                     bagFlag = true;
@@ -885,7 +889,7 @@ namespace ElraVik
                     orderDetail.salesPrice = Math.Floor(Math.Abs(dotLastRetailPrice/ orderDetail.salesQty)*1000)/1000;
                 }
                 orderDetail.SellingAmt = bagFlag?-dotLastRetailPrice: dotLastRetailPrice;
-                orderDetail.salesPrice = orderDetail.SellingAmt;
+                orderDetail.salesPrice = bagFlag ? -Math.Abs(orderDetail.salesPrice) : orderDetail.salesPrice;
                 orderDetail.RoundAmt += tmpRoundAmt;
                 orderDetail.TmpRoundAmt = orderDetail.RoundAmt;
             }

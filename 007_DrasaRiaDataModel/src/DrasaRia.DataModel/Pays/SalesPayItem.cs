@@ -3,6 +3,7 @@ namespace DrasaRia.DataModel.Pays
     /// <summary>
     /// 销售收款表
     /// </summary>
+    [System.Serializable]
     public class SalesPayMaster
     {
         private string _id;
