@@ -162,6 +162,10 @@ namespace ElraVik.MainForm
                     foreach (var salesPay in lstOnlinePays)
                     {
                         isRefunSuccess = Refund(totalAmount, salesPay);
+                        if (!isRefunSuccess)
+                        {
+                            break;
+                        }
                     }
                 }
                 else
@@ -496,6 +500,8 @@ namespace ElraVik.MainForm
         private void pagerControl1_OnPageChanged(object sender, EventArgs e)
         {
             SalesHBind(GetSalesH());
+            SalesDetailBind();
+            ShowSalesNews();
         }
 
         /// <summary>
