@@ -119,6 +119,7 @@ namespace ElraVik.MainForm
                 btnItem.ForeColor = Color.White;
                 btnItem.Font = new System.Drawing.Font("Microsoft JhengHei", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                 btnItem.Dock = DockStyle.Fill;
+                btnItem.Click += new EventHandler(btnTopMenu_Click);
                 tabPanelTopMenu.Controls.Add(btnItem);
             }
         }
