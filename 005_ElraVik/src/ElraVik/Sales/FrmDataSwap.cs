@@ -269,17 +269,7 @@ namespace ElraVik
                 CheckNetWorkState();
                 if (!SysConfig.GetInstance().NetWorkState)
                     return;
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new Action(() =>
-                    {
-                        ReceiveCloudData(e);
-                    }));
-                }
-                else
-                {
-                    ReceiveCloudData(e);
-                }
+                ReceiveCloudData(e);
             }
             else
             {
@@ -401,8 +391,10 @@ namespace ElraVik
                     }
                     Log.SaveLogByAPI(string.Format("yun msg:{0}.", "complete"));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Log.SaveLogByAPI(string.Format("yun msg:同步数据失败.{0}", ex.Message));
+                    SaveMsg("同步数据失败");
                 }
                 finally
                 {
