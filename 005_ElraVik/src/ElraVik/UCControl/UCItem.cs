@@ -45,6 +45,8 @@ namespace ElraVik.UCControl
             Cursor = item == null ? Cursors.Default : Cursors.Hand;
             if (item != null && isSelected)
                 BackColor = ColorTranslator.FromHtml("#96c386");
+            else
+                ResetBackColor();
         }
 
         private void UCItem_Click(object sender, EventArgs e)
