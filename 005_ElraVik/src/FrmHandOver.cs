@@ -477,6 +477,7 @@ namespace ElraVik.SysForm
             if (!string.IsNullOrEmpty(errorMessage))
             {
                 MessageBox.Show(errorMessage);
+                handOvering = false;
                 return;
             }
 
@@ -513,6 +514,7 @@ namespace ElraVik.SysForm
             {
                 Log.SaveLogByBusiness(string.Format("交班失败:{0},{1}.", SysConfig.GetInstance().G_LoginStaff.staffCode, resultModel.ErrorMessage));
                 DrasaRiaMessageBox.ShowMsg("交班失败.");
+                handOvering = false;
             }
         }
 
