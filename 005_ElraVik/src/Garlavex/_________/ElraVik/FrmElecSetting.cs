@@ -328,7 +328,7 @@ namespace ElraVik
                 LinkElecScale = this.UcHOSelect.Checked,
                 LinkElecBrand = this.cmdBrand.SelectedValue + "",
                 LinkElecScalePort = this.comElecScalePort.SelectedValue + "",
-                LinkElecScaleBaudRate = 9600,
+                LinkElecScaleBaudRate = (string.IsNullOrEmpty(this.comElecScaleBaudRate.SelectedValue + "") ? 9600 : int.Parse(this.comElecScaleBaudRate.SelectedValue.ToString())),
                 LinkElecScaleXS = (string.IsNullOrEmpty(this.cbbElecXS.SelectedValue + "") ? 1m : decimal.Parse(this.cbbElecXS.SelectedValue + "")),
                 LinkElecAccum = this.cmbAccum.SelectedValue + "",
                 LinkElecOpenWin = this.cmbOpenWin.SelectedValue + "",
