@@ -90,9 +90,9 @@ namespace ElraVik
                 }
                 //启用翻页按钮
                 btnPageUp.Enabled = true;
-                picUp.Enabled = false;
+                picUp.Enabled = true;
                 btnPageDown.Enabled = true;
-                picDown.Enabled = false;
+                picDown.Enabled = true;
                 if (boolToch == true)
                 {
                     txtKeyword1.Focus();
