@@ -206,9 +206,10 @@ namespace ElraVik.MainForm
                     {
                         return;
                     }
+                    flag = true;
                     foreach (var item in lstSP)
                     {
-                        flag = Refund(totalAmount, item);
+                        flag = Refund(totalAmount, item) && flag;
                     }
                 }
                 else
@@ -433,6 +434,7 @@ namespace ElraVik.MainForm
             catch (Exception ex)
             {
                 Log.SaveLogOnlinePay("写入退货单失败:" + ex.Message);
+                DrasaRiaMessageBox.ShowMsg("退货失败", "退货");
                 return false;
             }
         }
@@ -542,6 +544,8 @@ namespace ElraVik.MainForm
         private void pagerControl1_OnPageChanged(object sender, EventArgs e)
         {
             this.SalesHBind(this.GetSalesH());
+            this.SalesDetailBind();
+            this.ShowSalesNews();
         }
 
         /// <summary>
@@ -579,6 +583,8 @@ namespace ElraVik.MainForm
                 //加载销售单
                 pagerControl1.PageIndex = 1;
                 this.SalesHBind(this.GetSalesH());
+                this.SalesDetailBind();
+                this.ShowSalesNews();
 
             }
             if (this.tabControl1.SelectedIndex == 1)
