@@ -397,6 +397,7 @@ namespace DrasaRia.DataDAL.Items
             strSql.Append(@" FROM ");
             strSql.Append(@" (SELECT distinct  p.Id FROM POS_Itemsku A LEFT JOIN pos_itemspu B on a.spuId=b.id LEFT JOIN POS_Category p ON B.CategoryId = p.Id WHERE a.IsDelete = 0 and b.isDelete=0 and p.isDelete=0 AND LENGTH(a.itemcode) = 5 AND b.measureFlag IN('Z', 'S') AND b.STATUS = '0') a ");
             strSql.Append(@" left join POS_Category b on a.id=b.id where 1=1 ");
+            if (!string.IsNullOrEmpty(strWhere)) strSql.Append(strWhere);
             return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), parameter);
         }
         /// <summary>
