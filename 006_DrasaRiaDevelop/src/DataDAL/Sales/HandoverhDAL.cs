@@ -577,6 +577,41 @@ namespace DrasaRia.DataDAL.Sales
                             model.startTime = DataParse.GetDateTime(dr["startTime"].ToString());
                         }
                     }
+                    if (dt.Columns.Contains("endTime"))
+                    {
+                        if (dr["endTime"] != DBNull.Value)
+                        {
+                            model.endTime = dr["endTime"].ToString();
+                        }
+                    }
+                    if (dt.Columns.Contains("define1"))
+                    {
+                        if (dr["define1"] != DBNull.Value)
+                        {
+                            model.define1 = dr["define1"].ToString();
+                        }
+                    }
+                    if (dt.Columns.Contains("define2"))
+                    {
+                        if (dr["define2"] != DBNull.Value)
+                        {
+                            model.define2 = dr["define2"].ToString();
+                        }
+                    }
+                    if (dt.Columns.Contains("define3"))
+                    {
+                        if (dr["define3"] != DBNull.Value)
+                        {
+                            model.define3 = dr["define3"].ToString();
+                        }
+                    }
+                    if (dt.Columns.Contains("define4"))
+                    {
+                        if (dr["define4"] != DBNull.Value)
+                        {
+                            model.define4 = dr["define4"].ToString();
+                        }
+                    }
                     if (dt.Columns.Contains("postingTime"))
                     {
                         if (dr["postingTime"] != DBNull.Value)
