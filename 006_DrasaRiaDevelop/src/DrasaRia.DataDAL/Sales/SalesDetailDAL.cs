@@ -355,8 +355,8 @@ namespace DrasaRia.DataDAL.Sales
                     if (dt.Columns.Contains("discSalesPrice")) { if (dr["discSalesPrice"] != DBNull.Value) model.discSalesPrice = DrasaRia.TData.DataParse.GetDecimal(dr["discSalesPrice"].ToString()); }
                     if (dt.Columns.Contains("freeQty")) { if (dr["freeQty"] != DBNull.Value) model.freeQty = DrasaRia.TData.DataParse.GetDecimal(dr["freeQty"].ToString()); }
                     if (dt.Columns.Contains("salesQty")) { if (dr["salesQty"] != DBNull.Value) model.salesQty = DrasaRia.TData.DataParse.GetDecimal(dr["salesQty"].ToString()); }
-                    if (dt.Columns.Contains("costAmt")) { if (dr["costAmt"] != DBNull.Value) model.costAmt = DrasaRia.TData.DataParse.GetInt(dr["costAmt"].ToString()); }
-                    if (dt.Columns.Contains("profitAmt")) { if (dr["profitAmt"] != DBNull.Value) model.profitAmt = DrasaRia.TData.DataParse.GetInt(dr["profitAmt"].ToString()); }
+                    if (dt.Columns.Contains("costAmt")) { if (dr["costAmt"] != DBNull.Value) model.costAmt = DrasaRia.TData.DataParse.GetDecimal(dr["costAmt"].ToString()); }
+                    if (dt.Columns.Contains("profitAmt")) { if (dr["profitAmt"] != DBNull.Value) model.profitAmt = DrasaRia.TData.DataParse.GetDecimal(dr["profitAmt"].ToString()); }
                     if (dt.Columns.Contains("salesAmt")) { if (dr["salesAmt"] != DBNull.Value) model.salesAmt = DrasaRia.TData.DataParse.GetDecimal(dr["salesAmt"].ToString()); }
                     if (dt.Columns.Contains("untaxSalesAmt")) { if (dr["untaxSalesAmt"] != DBNull.Value) model.untaxSalesAmt = DrasaRia.TData.DataParse.GetDecimal(dr["untaxSalesAmt"].ToString()); }
                     if (dt.Columns.Contains("outputTaxAmt")) { if (dr["outputTaxAmt"] != DBNull.Value) model.outputTaxAmt = DrasaRia.TData.DataParse.GetDecimal(dr["outputTaxAmt"].ToString()); }
