@@ -102,6 +102,10 @@ namespace DrasaRia.DataDAL
                 {
                     model.id = row["id"].ToString();
                 }
+                if (row["storeId"] != null)
+                {
+                    model.storeId = row["storeId"].ToString();
+                }
                 if (row["compCode"] != null)
                 {
                     model.compCode = row["compCode"].ToString();
