@@ -16,9 +16,9 @@ namespace DrasaRia.DataDAL.Sales
             StringBuilder strSql = new StringBuilder();
 
             strSql.Append("insert into POS_StockLedger(");
-            strSql.Append("id,compCode,parentCompCode,storeId,storeName,positionCode,transId,transNo,transDate,transTime,transItemId,transType,docType,itemId,itemCode,beforeQty,qty,gitQty,freeQty,reQty,remark,isDelete,isUpload,costPrice,costAmt,salesPrice,salesAmt,outputTaxPercent,outputTaxAmt,status,itemName,unitName,cateName,brandName,vendorName,define1,define2,pItemId,pItemCode,pItemName,pQty,batchId,batchStockNo,createTime,createBy,updateTime,updateBy,avalQty,transTypeName,stkOutInhId,stkOutInhNo,createById,createByDeptId,innerCode,bizType,status");
+            strSql.Append("id,compCode,parentCompCode,storeId,storeName,positionCode,transId,transNo,transDate,transTime,transItemId,transType,docType,itemId,itemCode,beforeQty,qty,gitQty,freeQty,reQty,remark,isDelete,isUpload,costPrice,costAmt,salesPrice,salesAmt,outputTaxPercent,outputTaxAmt,status,itemName,unitName,cateName,brandName,vendorName,define1,define2,pItemId,pItemCode,pItemName,pQty,batchId,batchStockNo,createTime,createBy,updateTime,updateBy,avalQty,transTypeName,stkOutInhId,stkOutInhNo,createById,createByDeptId,innerCode,bizType");
             strSql.Append(") values (");
-            strSql.Append("@id,@compCode,@parentCompCode,@storeId,@storeName,@positionCode,@transId,@transNo,@transDate,@transTime,@transItemId,@transType,@docType,@itemId,@itemCode,@beforeQty,@qty,@gitQty,@freeQty,@reQty,@remark,@isDelete,@isUpload,@costPrice,@costAmt,@salesPrice,@salesAmt,@outputTaxPercent,@outputTaxAmt,@status,@itemName,@unitName,@cateName,@brandName,@vendorName,@define1,@define2,@pItemId,@pItemCode,@pItemName,@pQty,@batchId,@batchStockNo,@createTime,@createBy,@updateTime,@updateBy,@avalQty,@transTypeName,@stkOutInhId,@stkOutInhNo,@createById,@createByDeptId,@innerCode,@bizType,@status");
+            strSql.Append("@id,@compCode,@parentCompCode,@storeId,@storeName,@positionCode,@transId,@transNo,@transDate,@transTime,@transItemId,@transType,@docType,@itemId,@itemCode,@beforeQty,@qty,@gitQty,@freeQty,@reQty,@remark,@isDelete,@isUpload,@costPrice,@costAmt,@salesPrice,@salesAmt,@outputTaxPercent,@outputTaxAmt,@status,@itemName,@unitName,@cateName,@brandName,@vendorName,@define1,@define2,@pItemId,@pItemCode,@pItemName,@pQty,@batchId,@batchStockNo,@createTime,@createBy,@updateTime,@updateBy,@avalQty,@transTypeName,@stkOutInhId,@stkOutInhNo,@createById,@createByDeptId,@innerCode,@bizType");
             strSql.Append("); ");
 
             SQLiteParameter[] parameters = {
@@ -133,7 +133,7 @@ namespace DrasaRia.DataDAL.Sales
             parameters[52].Value = model.createByDeptId;
             parameters[53].Value = model.innerCode;
             parameters[54].Value = model.bizType;
-            parameters[55].Value ="0";
+            parameters[55].Value = model.status;
             dbCommand.Sql = strSql.ToString();
             dbCommand.Parameters = parameters;
             return dbCommand;
