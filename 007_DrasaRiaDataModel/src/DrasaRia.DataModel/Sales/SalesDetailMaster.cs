@@ -404,7 +404,6 @@ namespace Drasaria.DataModel.Sales
         {
             get
             {
-                RoundAmt = 0.000M;
                 if (ElecBarItem && OrgSalesAmt != 0 && IsUseBarAmt)
                 {
                     if (OrgSalesAmt > 0) return ReturnSalesAmt(OrgSalesAmt);
