@@ -795,7 +795,7 @@ namespace Drasaria.DataModel.Sales
         {
             get
             {
-                if (_salestype.ToUpper() == "S")
+                if (_salestype != null && _salestype.ToUpper() == "S")
                 {
                     return "销售单";
                 }
