@@ -217,7 +217,7 @@ namespace DrasaRia.DataModel.Pays
         {
             get
             {
-                return AllowPoint == 1 ? true : false;
+                return _allowPoint == 1 ? true : false;
             }
         }
 
@@ -228,7 +228,7 @@ namespace DrasaRia.DataModel.Pays
         {
             get
             {
-                return AllowPoint == 1 ? "是" : "否";
+                return _allowPoint == 1 ? "是" : "否";
             }
         }
         /// <summary>
