@@ -323,23 +323,23 @@ namespace ElraVik
             {
                 #region 会员相关
                 //开启无密码登录
-                ParamMaster prm = ParamMasterlst.Find(p => p.ParamKey.Equals("PasswordFreeLogin"));
+                ParamMaster prm = ParamMasterlst.Find(p => p.ParamKey.Equals("LSPasswordFreeLogin"));
                 UsfreeLogin.Checked = prm == null ? false : ((prm.ParamValue ?? "").Equals("Y") ? true : false);
 
                 //退货记账模式
-                ParamMaster prm3 = ParamMasterlst.Find(p => p.ParamKey.Equals("BaseIsReturnBookkeeping"));
+                ParamMaster prm3 = ParamMasterlst.Find(p => p.ParamKey.Equals("LSBaseIsReturnBookkeeping"));
                 UsBaseIsReturnBookkeeping.Checked = prm3 == null ? false : ((prm3.ParamValue ?? "").Equals("1") ? true : false);
 
                 // 有挂单允许交班
-                ParamMaster phs = ParamMasterlst.Find(p => p.ParamKey.Equals("HOAllowSuspend"));
+                ParamMaster phs = ParamMasterlst.Find(p => p.ParamKey.Equals("LSHOAllowSuspend"));
                 UsHOAllowSuspend.Checked = phs == null ? false : ((phs.ParamValue ?? "").Equals("1") ? true : false);
 
                 // 销售价格自定义
-                ParamMaster prm2 = ParamMasterlst.Find(p => p.ParamKey.Equals("BaseIsPriceCustom"));
+                ParamMaster prm2 = ParamMasterlst.Find(p => p.ParamKey.Equals("LSBaseIsPriceCustom"));
                 cmbBaseIsPriceCustom.SelectedIndex = prm2 == null ? 0 : (((prm2.ParamValue ?? "").Equals("1") ? true : false) ? 1 : 0);
 
                 // 找零金额提示
-                ParamMaster oss = ParamMasterlst.Find(p => p.ParamKey.Equals("OverstepRemind"));
+                ParamMaster oss = ParamMasterlst.Find(p => p.ParamKey.Equals("LSOverstepRemind"));
                 this.txtOverstepRemind.Text = oss != null ? (oss.ParamValue ?? "") : "100";
                 #endregion
             }
