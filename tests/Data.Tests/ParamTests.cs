@@ -39,6 +39,9 @@ namespace Data.Tests
             Assert.True(ParamBLL.GetInstance().SaveCustBirthdayBasicSetting("u1", "Y", "0", "1", "200", "0"));
             Assert.Equal("2", Value("LSBaseNoValueAd"));
             Assert.Equal("200", Value("LSOverstepRemind"));
+            // and the program loads them under the same keys
+            BaseParamMaster read = ParamBLL.GetInstance().GetModel().baseParamConfig;
+            Assert.Equal("200", read.OverstepRemind);
 
             Assert.True(ParamBLL.GetInstance().SaveBasicSetting("u1", true, false, "2", "0", "0", "3", "1", "0", "RB", "", "4"));
             Assert.True(ParamBLL.GetInstance().GetModel().NeedHandover);

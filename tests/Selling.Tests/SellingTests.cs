@@ -130,6 +130,17 @@ namespace Selling.Tests
                 // 上传: the sale reaches the cloud stand-in
                 for (int i = 0; i < 100 && !pos.Cloud.Rows("pos_salesh").Any(r => (string)r["salesNo"] == no); i++) Thread.Sleep(50);
                 Assert.Contains(pos.Cloud.Rows("pos_salesh"), r => (string)r["salesNo"] == no);
+                // whole-bill rounding to the yuan goes into the line: 3 x 3.5 = 10.5 is sold for 10
+                SysConfig.GetInstance().G_BaseParamConfig.RoundType = "1";
+                Till.Call(pos.Sales, "refreshParameter");
+                pos.Scan("6901234567892");
+                Modify(pos, "3");
+                Till.Click(pos.Sales, "btnModifyQty");
+                pos.Answer<FrmPay>(f => Pay(f, "10"));
+                Till.Click(pos.Sales, "btnPay");
+                SysConfig.GetInstance().G_BaseParamConfig.RoundType = "0";
+                no = SysConfig.GetInstance().salesNo;
+                Assert.Equal("10|10", Sales("select h.salesAmt||'|'||sum(d.salesAmt) from pos_salesh h join pos_salesdetail d on d.salesNo=h.salesNo where h.salesNo='" + no + "'"));
                 // J13 重印上单
                 Assert.Contains("单据类型=销售单-重印单", Printed(() => Till.Click(pos.Sales, "btnOpenReprintSales")));
             }
