@@ -36,13 +36,15 @@ namespace BackOffice.Tests
             {
                 for (int i = 0; i < 15; i++) s.Sale("000000", "6901234567892", 1);
                 SalesCommonMaster online = s.Sale("SB", "6901234567892", 2);
-                int pages = 0, secondPage = 0, byNo = 0, byPay = 0; string payInfo = null, found = null; decimal qty = 0;
+                int pages = 0, secondPage = 0, byNo = 0, byPay = 0; string payInfo = null, found = null; decimal qty = 0; bool detailOfSecondPage = false;
                 Orders(s, f =>
                 {
                     pages = Listed(f).Count;
                     PagerControl pager = Till.Field<PagerControl>(f, "pagerControl1");
                     ((Button)pager.Controls.Find("btnNext", true)[0]).PerformClick();
                     secondPage = Listed(f).Count;
+                    // the lines shown are the second page's order, which a return would take
+                    detailOfSecondPage = ((List<SalesDetailMaster>)Till.Field<DataGridView>(f, "dgvSalesdetail").DataSource)[0].salesNo == Listed(f)[0].salesNo;
                     Till.Field<TextBox>(f, "txtOrderNo").Text = online.objSalesH.salesNo.Substring(3);
                     Till.Call(f, "lblQuery_Click", null, EventArgs.Empty);
                     byNo = Listed(f).Count;
@@ -55,6 +57,7 @@ namespace BackOffice.Tests
                     found = Listed(f)[0].salesNo;
                 });
                 Assert.Equal(new[] { 15, 1, 1, 1 }, new[] { pages, secondPage, byNo, byPay });
+                Assert.True(detailOfSecondPage);
                 Assert.Equal("支付信息:微信/支付宝(扫呗):7", payInfo);
                 Assert.Equal(2m, qty);
                 Assert.Equal(online.objSalesH.salesNo, found);
