@@ -140,8 +140,8 @@ namespace DrasaRia.DataBLL.Sys
             //成本价大于等于零售价时零售价恒取最后一次系成本价
             paramobj = new ParamMaster();
             paramobj.LastUpdateBy = StaffId;
-            paramobj.ParamKey = "SalesPrice";
-            paramobj.ParamType = "SalesSetting";
+            paramobj.ParamKey = "LSSalesPrice";
+            paramobj.ParamType = "LSBaseSetting";
             paramobj.ParamValue = salesPriceIsLowCostPrice;
             dal.AddParam(paramobj);
             sqlArray.Add(dal.UpdateParam(paramobj));
@@ -471,7 +471,7 @@ namespace DrasaRia.DataBLL.Sys
 
                 }
 
-                if (string.Compare(para.ParamKey, "SalesPriceIsLowCostPrice", true) == 0)
+                if (string.Compare(para.ParamKey, "LSSalesPrice", true) == 0)
                 {
                     //成本价大于等于零售价时零售价恒取最后一次成本价 
                     model.SalesPriceIsLowCostPrice = string.IsNullOrEmpty(para.ParamValue) ? false : para.ParamValue.Equals("1") ? true : false;

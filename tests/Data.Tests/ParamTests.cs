@@ -43,8 +43,9 @@ namespace Data.Tests
             BaseParamMaster read = ParamBLL.GetInstance().GetModel().baseParamConfig;
             Assert.Equal("200", read.OverstepRemind);
 
-            Assert.True(ParamBLL.GetInstance().SaveBasicSetting("u1", true, false, "2", "0", "0", "3", "1", "0", "RB", "", "4"));
+            Assert.True(ParamBLL.GetInstance().SaveBasicSetting("u1", true, false, "2", "0", "0", "3", "1", "1", "RB", "", "4"));
             Assert.True(ParamBLL.GetInstance().GetModel().NeedHandover);
+            Assert.True(ParamBLL.GetInstance().GetModel().baseParamConfig.SalesPriceIsLowCostPrice);
         }
 
         [Fact]
