@@ -44,8 +44,9 @@ namespace Data.Tests
             Assert.Equal("200", read.OverstepRemind);
 
             Assert.True(ParamBLL.GetInstance().SaveBasicSetting("u1", true, false, "2", "0", "0", "3", "1", "1", "RB", "", "4"));
-            Assert.True(ParamBLL.GetInstance().GetModel().NeedHandover);
-            Assert.True(ParamBLL.GetInstance().GetModel().baseParamConfig.SalesPriceIsLowCostPrice);
+            CommonParamMaster loaded = ParamBLL.GetInstance().GetModel();
+            Assert.True(loaded.NeedHandover);
+            Assert.True(loaded.baseParamConfig.SalesPriceIsLowCostPrice);
         }
 
         [Fact]
